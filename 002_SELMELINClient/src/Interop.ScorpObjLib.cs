@@ -29,7 +29,17 @@ namespace ScorpObjLib
         [DispId(14)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IObjSet get_PapersByType([MarshalAs(UnmanagedType.I4), In] ScorpObjLib.PaperType type);
+
+        public virtual extern event IScorpConnEvents_OnConnectionBrokenEventHandler OnConnectionBroken;
+        public virtual extern event IScorpConnEvents_OnConnectProgressEventHandler OnConnectProgress;
+        public virtual extern event IScorpConnEvents_OnHistoryResetEventHandler OnHistoryReset;
+        public virtual extern event IScorpConnEvents_OnChangedEventHandler OnChanged;
+        public virtual extern event IScorpConnEvents_OnPaperChangedEventHandler OnPaperChanged;
+        public virtual extern event IScorpConnEvents_OnIndexUpdatedEventHandler OnIndexUpdated;
     }
+
+    [ComImport, Guid("22FAFC2F-DBC2-4614-A66C-5888783238EC"), CoClass(typeof(ScorpConnClass))]
+    public interface ScorpConn : IScorpConn, IScorpConnEvents_Event {}
 
     [ComImport, Guid("22FAFC2F-DBC2-4614-A66C-5888783238EC"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     public interface IScorpConn
@@ -58,51 +68,6 @@ namespace ScorpObjLib
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(14)]
         IObjSet get_PapersByType([MarshalAs(UnmanagedType.I4), In] ScorpObjLib.PaperType type);
-    }
-
-    [ComImport, Guid("8C38EAB8-933D-45CB-A6F5-D2F5ED1A1ED5"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IScorpConnEvents
-    {
-        [DispId(1)]
-        void OnConnectionBroken([In, MarshalAs(UnmanagedType.Interface)] IErrorInfo pErrInfo);
-        [DispId(2)]
-        void OnConnectProgress([MarshalAs(UnmanagedType.I4), In] ScorpObjLib.ConnectStatus val);
-        [DispId(3)]
-        void OnHistoryReset();
-        [DispId(4)]
-        void OnChanged();
-        [DispId(5)]
-        void OnPaperChanged([In, MarshalAs(UnmanagedType.Interface)] IPaper pPaper, [MarshalAs(UnmanagedType.I4), In] ScorpObjLib.PaperNotification type);
-        [DispId(6)]
-        void OnIndexUpdated([In, MarshalAs(UnmanagedType.Interface)] IIndex pIndex);
-    }
-
-    [ComVisible(false)]
-    public delegate void IScorpConnEvents_OnChangedEventHandler();
-
-    [ComVisible(false)]
-    public delegate void IScorpConnEvents_OnConnectionBrokenEventHandler([In, MarshalAs(UnmanagedType.Interface)] IErrorInfo pErrInfo);
-
-    [ComVisible(false)]
-    public delegate void IScorpConnEvents_OnConnectProgressEventHandler([MarshalAs(UnmanagedType.I4), In] ScorpObjLib.ConnectStatus val);
-
-    [ComVisible(false)]
-    public delegate void IScorpConnEvents_OnHistoryResetEventHandler();
-
-    [ComVisible(false)]
-    public delegate void IScorpConnEvents_OnIndexUpdatedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IIndex pIndex);
-
-    [ComVisible(false)]
-    public delegate void IScorpConnEvents_OnPaperChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IPaper pPaper, [MarshalAs(UnmanagedType.I4), In] ScorpObjLib.PaperNotification type);
-
-    public enum PaperNotification
-    {
-        Generic = 0, 
-        LastSale = 1, 
-        Price = 2, 
-        Offer = 3, 
-        Bid = 4, 
-        All = -1
     }
 
     public enum PaperType

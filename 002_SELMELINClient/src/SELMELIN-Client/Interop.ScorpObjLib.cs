@@ -139,7 +139,7 @@ namespace ScorpObjLib
 							if ((count > 1)) {
 								break;
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 							break;
@@ -184,7 +184,7 @@ namespace ScorpObjLib
 							if ((count > 1)) {
 								break;
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 							break;
@@ -229,7 +229,7 @@ namespace ScorpObjLib
 							if ((count > 1)) {
 								break;
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 							break;
@@ -274,7 +274,7 @@ namespace ScorpObjLib
 							if ((count > 1)) {
 								break;
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 							break;
@@ -319,7 +319,7 @@ namespace ScorpObjLib
 							if ((count > 1)) {
 								break;
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 							break;
@@ -364,7 +364,7 @@ namespace ScorpObjLib
 							if ((count > 1)) {
 								break;
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); }
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 							break;

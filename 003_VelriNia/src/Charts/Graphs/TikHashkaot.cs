@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Easychart.Finance.DataClient;
-using WeifenLuo.WinFormsUI.Docking;
 using System.IO;
 using System.Drawing;
 using System.Threading;

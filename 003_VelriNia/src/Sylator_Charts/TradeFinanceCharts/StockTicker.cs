@@ -48,7 +48,7 @@ namespace VelriNia
         {
             try
             {
-                SelnoRelDataClient d = new SelnoRelDataClient();
+                TalNiriDataClient d = new TalNiriDataClient();
                 String[] s = d.getStockData(paperID, type,"0");
                 return s;
             }
@@ -60,7 +60,7 @@ namespace VelriNia
 
         private String[] getAllPapersIDByGroup(String hercev, String type)
         {
-            String[] papersID = SelnoRelDataClient.getHercev(hercev);
+            String[] papersID = TalNiriDataClient.getHercev(hercev);
             char split = ';';
             if (hercev.Equals("MADADIM") || hercev.Equals("OPTIONS"))
             {
@@ -119,7 +119,7 @@ namespace VelriNia
             {
                 int numOfpapers = 0;
                 String[] paperID = {codeID};
-                SelnoRelDataClient d = new SelnoRelDataClient();
+                TalNiriDataClient d = new TalNiriDataClient();
                 String[] res = d.getStockData(paperID, "1", "0");
                 numOfpapers = res.Length;
 

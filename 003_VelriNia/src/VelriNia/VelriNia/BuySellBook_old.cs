@@ -7,7 +7,6 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
 
 namespace VelriNia
 {
@@ -61,7 +60,7 @@ namespace VelriNia
             this.online = online;
             try
             {
-                SelnoRelDataClient selnoRelDataClient = new SelnoRelDataClient();
+                TalNiriDataClient selnoRelDataClient = new TalNiriDataClient();
                 string[] bookData = selnoRelDataClient.getBookData(code, id, online);
                 string[] value = bookData[0].Split(';');
                 string[] value2 = bookData[1].Split(';');

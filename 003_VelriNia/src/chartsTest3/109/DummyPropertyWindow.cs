@@ -1054,7 +1054,7 @@ namespace DockSample
 						chart.AreaPercent = "5;1";
                         chart.NeedRebind();
 
-                        Easychart.Finance.Win.DynamicConfig.Save(chart);
+                        Easychart.Finance.Win.DinamycWinSingleConfig.Save(chart);
 					
 
         
@@ -1220,7 +1220,7 @@ namespace DockSample
 						listBox2.SelectedIndex = tempIndex;
 					}
 					doc.ChartControl.NeedRedraw();
-					Easychart.Finance.Win.DynamicConfig.Save(doc.ChartControl);
+					Easychart.Finance.Win.DinamycWinSingleConfig.Save(doc.ChartControl);
 
 				}
 			}
