@@ -46,14 +46,22 @@ namespace Tests
             form.Close();
         }
 
-        [Fact]
-        public void SearchByNameOpensThePapersChart()
+        static void Search(Form11 form, bool byName, string text)
         {
-            Form11 form = Open();
             StockBroweWide browse = TestEnv.Field<StockBroweWide>(form, "stockBroweWide1");
             browse.openNewRadion.Checked = true;
-            TestEnv.Field<TextBox>(browse, "searchStockText").Text = "טבע";
+            TestEnv.Field<RadioButton>(browse, byName ? "searchRadioName" : "searchRadioID").Checked = true;
+            TestEnv.Field<TextBox>(browse, "searchStockText").Text = text;
             TestEnv.Field<Button>(browse, "button1").PerformClick();
+        }
+
+        [Theory]
+        [InlineData(true, "טבע")]
+        [InlineData(false, "629014")]
+        public void SearchOpensThePapersChart(bool byName, string text)
+        {
+            Form11 form = Open();
+            Search(form, byName, text);
             DummyDoc doc = form.getActiveChart();
             Assert.Equal("629014", doc.ChartControl.code);
             Assert.Equal("טבע", doc.Text);
@@ -61,16 +69,28 @@ namespace Tests
             form.Close();
         }
 
-        [Fact]
-        public void SearchForAnUnknownNameShowsItsMessage()
+        [Theory]
+        [InlineData(true, "אין כזה")]
+        [InlineData(false, "1")]
+        public void SearchForAnUnknownPaperShowsItsMessage(bool byName, string text)
         {
             Form11 form = Open();
-            StockBroweWide browse = TestEnv.Field<StockBroweWide>(form, "stockBroweWide1");
             lock (TestEnv.Messages) TestEnv.Messages.Clear();
-            TestEnv.Field<TextBox>(browse, "searchStockText").Text = "אין כזה";
-            TestEnv.Field<Button>(browse, "button1").PerformClick();
-            Assert.Contains("נייר הערך שאתה מחפש אינו קיים אנא נסה שוב", TestEnv.Messages);
+            Search(form, byName, text);
+            Assert.True(TestEnv.WaitFor(() => TestEnv.Messages.Contains("נייר הערך שאתה מחפש אינו קיים אנא נסה שוב")));
             Assert.Empty(form.MdiChildren);
+            form.Close();
+        }
+
+        [Fact]
+        public void TickerMenuOpensTheChartOfTheChosenIndex()
+        {
+            Form11 form = Open();
+            StockTickerBasic ticker = TestEnv.Field<StockTickerBasic>(form, "stockTickerBasic1");
+            Assert.True(TestEnv.WaitFor(() => "142".Equals(ticker.dataGridView1.Rows[0].Cells[4].Value)));
+            ticker.dataGridView1.CurrentCell = ticker.dataGridView1.Rows[0].Cells[0];
+            TestEnv.Call(ticker, "פתחגרףToolStripMenuItem_Click", null, null);
+            Assert.Equal("MDD142", form.getActiveChart().ChartControl.code);
             form.Close();
         }
 

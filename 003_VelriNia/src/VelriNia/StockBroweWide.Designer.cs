@@ -974,7 +974,7 @@ namespace VelriNia
             {
                 this.stockID = searchStockText.Text;
                 String stockName = form.getStockName(this.stockID);
-                if (!this.stockID.Equals("999"))
+                if (!stockName.Equals("999"))
                 {
                     if (IsOpenNewWin())
                     {
