@@ -42,8 +42,8 @@ namespace VelriNia
         public BuySellBook_old()
         {
             this.InitializeComponent();
-            this.dataGridBuy.Rows.Add(2);
-            this.dataGridSell.Rows.Add(2);
+            this.dataGridBuy.Rows.Add(3);
+            this.dataGridSell.Rows.Add(3);
         }
         public void loadBuySellBook(string stockID, string stockNAme, string online)
         {

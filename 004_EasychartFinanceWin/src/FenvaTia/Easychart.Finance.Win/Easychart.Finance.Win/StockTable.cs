@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,7 +17,7 @@ namespace FenvaTia.Easychart.Finance.Win
         private DataGridViewTextBoxColumn Column3;
         private DataGridViewTextBoxColumn Column4;
         private Timer timer1;
-        string urlStr ="http://freeserv.dukascopy.com/ldf/service/?key=YOUR_API_KEY&ql=";
+        string urlStr = ConfigurationManager.AppSettings["QuotesServiceUrl"];
         string USIndicesQuoteList="771,770,769,768,27,26,21,28,23,22";
         string ForexQuoteList = "515,519,512,508,507,2,1,11,10,9,3";
         string EUIndicesQuoteList = "503,345,225,25,24";
@@ -65,6 +67,21 @@ namespace FenvaTia.Easychart.Finance.Win
             {
                 urlStr += AsiaQuoteList;
             }
+            timer1.Start();
+        }
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                dataGridView1.Rows.Clear();
+                foreach (string line in global::Easychart.Finance.DataClient.TalNiriDataClient.getLines(urlStr))
+                {
+                    dataGridView1.Rows.Add(line.Split(','));
+                }
+            }
+            catch (Exception)
+            {
+            }
         }
         protected override void Dispose(bool disposing)
         {
@@ -85,6 +102,8 @@ namespace FenvaTia.Easychart.Finance.Win
             Column3 = new DataGridViewTextBoxColumn();
             Column4 = new DataGridViewTextBoxColumn();
             timer1 = new Timer(components);
+            timer1.Interval = 5000;
+            timer1.Tick += new EventHandler(timer1_Tick);
             ((System.ComponentModel.ISupportInitialize)(dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(dataSet1)).BeginInit();
             this.SuspendLayout();
