@@ -32,8 +32,13 @@ namespace Easychart.Finance.Win
             get { return chart; }
         }
 
-        // Areas are split by ';', the formulas of one area by '#'.
-        public string DefaultFormulas { get; set; }
+        // Areas are split by ';', the formulas of one area by '#'. Setting them repaints the chart.
+        private string defaultFormulas;
+        public string DefaultFormulas
+        {
+            get { return defaultFormulas; }
+            set { defaultFormulas = value; Invalidate(); }
+        }
         public string AreaPercent { get; set; }
         public string CurrentDataCycle { get; set; }
 

@@ -1217,6 +1217,7 @@ namespace DockSample
 
 						doc.ChartControl.DefaultFormulas = finalItem;
 
+						listBox2.Items[tempIndex] = temp;
 						listBox2.SelectedIndex = tempIndex;
 					}
 					doc.ChartControl.NeedRedraw();
