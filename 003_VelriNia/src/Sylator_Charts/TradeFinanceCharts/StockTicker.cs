@@ -185,7 +185,7 @@ namespace VelriNia
             this.hercev = hercev;
             this.type = type;
             DelegateOpenChart runMyMethod = new DelegateOpenChart(getAllPapersByGroupDelegate);
-            runMyMethod.BeginInvoke(hercev, type, null, null);
+            this.BeginInvoke(runMyMethod, hercev, type);
         }
 
         private void reloadTable()
