@@ -158,7 +158,7 @@ namespace Tests
                 lock (TestEnv.Messages) TestEnv.Messages.Clear();
                 inArea.SelectedIndex = 0;
                 TestEnv.Call(win, "button2_Click", null, null);
-                Assert.True(TestEnv.WaitFor(() => { lock (TestEnv.Messages) return TestEnv.Messages.Contains("ìà ðéúï ìîçå÷ àú äâøó äøàùé"); }));
+                Assert.True(TestEnv.WaitFor(() => { lock (TestEnv.Messages) return TestEnv.Messages.Contains("לא ניתן למחוק את הגרף הראשי"); }));
                 Assert.Equal("MAIN#MA(50);VOL", doc.ChartControl.DefaultFormulas);
             }
             finally

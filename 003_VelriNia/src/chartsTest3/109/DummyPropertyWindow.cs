@@ -636,7 +636,7 @@ namespace DockSample
             this.indRadioButton1.Size = new System.Drawing.Size(117, 20);
             this.indRadioButton1.TabIndex = 9;
             this.indRadioButton1.TabStop = true;
-            this.indRadioButton1.Text = "äåñó ìçìåï çãù";
+            this.indRadioButton1.Text = "הוסף לחלון חדש";
             this.indRadioButton1.UseVisualStyleBackColor = true;
             this.indRadioButton1.Visible = false;
             // 
@@ -648,7 +648,7 @@ namespace DockSample
             this.indRadioButton2.Name = "indRadioButton2";
             this.indRadioButton2.Size = new System.Drawing.Size(121, 20);
             this.indRadioButton2.TabIndex = 10;
-            this.indRadioButton2.Text = "äåñó ìçìåï ÷ééí";
+            this.indRadioButton2.Text = "הוסף לחלון קיים";
             this.indRadioButton2.UseVisualStyleBackColor = true;
             this.indRadioButton2.Visible = false;
             // 
@@ -1003,7 +1003,7 @@ namespace DockSample
 							int o = (int)listBox1.SelectedIndex;
 							if (o == 0)
 							{
-								MessageBox.Show(this, "ìà ðéúï ìîçå÷ àú äâøó äøàùé");
+								MessageBox.Show(this, "לא ניתן למחוק את הגרף הראשי");
 								return;
 							}
 							chart.CloseArea(chart.chart.Areas[o]);
@@ -1015,7 +1015,7 @@ namespace DockSample
 							
 							if (minorLbCurrentIndex == 0)
 							{
-								MessageBox.Show(this, "ìà ðéúï ìîçå÷ àú äâøó äøàùé");
+								MessageBox.Show(this, "לא ניתן למחוק את הגרף הראשי");
 								return;
 							}
 							listBox2.Items.RemoveAt(minorLbCurrentIndex);
@@ -1061,7 +1061,7 @@ namespace DockSample
 					}
 					else
 					{
-						MessageBox.Show(this, "éù ìñîï îúðã ìîçé÷ä");
+						MessageBox.Show(this, "יש לסמן מתנד למחיקה");
 					}
 
 				}
@@ -1135,7 +1135,7 @@ namespace DockSample
 
 					if (listBox1.SelectedIndex < 0)
 					{
-						MessageBox.Show(this, "éù ìáçåø îúðã ìòøéëä");
+						MessageBox.Show(this, "יש לבחור מתנד לעריכה");
 					}
 					else if (oneLevel == true)
 					{
