@@ -588,6 +588,7 @@ namespace VelriNia
                     this.dataGridView2.Rows[rowIndex].Cells[2].Value = editStockWin.buyPriceBox.Text;
                     this.dataGridView2.Rows[rowIndex].Cells[3].Value = editStockWin.buyPriceQuantBox.Text;
                     this.dataGridView2.Rows[rowIndex].Cells[4].Value = editStockWin.buyDateBox.Text;
+                    calcRow();
                     calsTik();
                     saveTikTofile();
 
@@ -611,8 +612,8 @@ namespace VelriNia
             String sPrice;
             if (stockCode.StartsWith("YHO"))
             {
-                vals[1] = resStr.Split('|')[0];
-                sPrice = resStr.Split('|')[1];
+                vals[1] = resStr.Split('|')[1];
+                sPrice = resStr.Split('|')[0];
             }
             else
             {
@@ -1456,7 +1457,7 @@ namespace VelriNia
 
 
             DelegateLoadChartData bw = new DelegateLoadChartData(loadTik);            
-            bw.BeginInvoke(tikName, null, null);
+            this.BeginInvoke(bw, tikName);
         }
 
         private void TikimBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -1568,7 +1569,7 @@ namespace VelriNia
 
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(save));
+            this.BeginInvoke(new WaitCallback(save), new object[] { null });
         }
 
         private void toolStripButton10_Click(object sender, EventArgs e)
@@ -1595,17 +1596,17 @@ namespace VelriNia
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
             DelegateLoadStockData bw = new DelegateLoadStockData(addStockToTik);
-            bw.BeginInvoke(null, null);
+            this.BeginInvoke(bw);
         }
 
         private void toolStripButton3_Click_1(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(deleteTik));
+            this.BeginInvoke(new WaitCallback(deleteTik), new object[] { null });
         }
 
         private void newToolStripButton_Click_1(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(createNewTik));
+            this.BeginInvoke(new WaitCallback(createNewTik), new object[] { null });
         }
 
         private void dataGridView2_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1698,7 +1699,7 @@ namespace VelriNia
 
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(deleteStock));
+            this.BeginInvoke(new WaitCallback(deleteStock), new object[] { null });
         }
 
         private void toolStripButton5_Click_1(object sender, EventArgs e)

@@ -23,7 +23,6 @@ namespace VelriNia
 
             InitializeComponent();
             BaindData();
-            online = form.getAuthLevel();
         }
         private void BaindData()
         {
@@ -45,7 +44,7 @@ namespace VelriNia
             dataGridView2.DataSource = dataSet1;
             dataGridView2.DataMember = "Main";
             dataGridView2.RowHeadersVisible = false;
-            dataGridView2.EditMode =DataGridViewEditMode.EditOnEnter;
+            dataGridView2.EditMode =DataGridViewEditMode.EditOnKeystrokeOrF2;
             dataGridView2.Columns[0].Width = 110;
             dataGridView2.Columns[1].Width = 50;
             dataGridView2.Columns[2].Width = 50;
@@ -92,6 +91,7 @@ namespace VelriNia
             try
             {
                 dataSet1.Tables["Main"].Clear();
+                TikimBox1.Items.Clear();
 
                 string[] fields = readAllTikim();
                 if (fields != null)
@@ -109,7 +109,7 @@ namespace VelriNia
                     TikimBox1.SelectedIndex = 0;
                 }
                 DelegateLoadChartData load = new DelegateLoadChartData(loadTik);
-                load.BeginInvoke(getTikName(), null, null);
+                this.BeginInvoke(load, getTikName());
                 flagNew = true;
 
 
@@ -168,6 +168,7 @@ namespace VelriNia
                 try
                 {
                     dataSet1.Tables["Main"].DataSet.Clear();
+                    numOfPapersIntik = 0;
                     for (int i = 0; i < 50; i++)
                     {
                         dataSet1.Tables["Main"].Rows.Add();
@@ -378,7 +379,7 @@ namespace VelriNia
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
             DelegateLoadStockData add = new DelegateLoadStockData(addStockToTik);
-            add.BeginInvoke(null, null);
+            this.BeginInvoke(add);
         }
         public void Loadcontrol()
         {
@@ -463,10 +464,10 @@ namespace VelriNia
 
                 dataGridView2.ResumeLayout();
                 
+                numOfPapersIntik++;
                 calsTik();
 
                 saveTikTofile();
-                numOfPapersIntik++;
                 
                 
 
@@ -538,7 +539,7 @@ namespace VelriNia
             try
             {
                 int length = 0;
-                length = (int)dataSet1.Tables["Main"].Rows.Count;
+                length = numOfPapersIntik;
                 decimal profit = 0;
                 decimal buyTotal = 0;
                 decimal currTotal = 0;
@@ -633,7 +634,7 @@ namespace VelriNia
                             }
                             else
                             {
-                                value += (dataGridView2.Rows[i].Cells[j].Value.ToString());
+                                value += (dataSet1.Tables["Main"].Rows[i].ItemArray[j].ToString());
                             }
                         }
 
@@ -827,7 +828,7 @@ namespace VelriNia
                     int rowSelected = dataGridView2.CurrentRow.Index;
                     if (rowSelected > -1)
                     {
-                        dataGridView2.Rows.RemoveAt(rowSelected);
+                        dataSet1.Tables["Main"].Rows.RemoveAt(rowSelected);
                         numOfPapersIntik--;
                     }
                     else
@@ -905,9 +906,9 @@ namespace VelriNia
                 dataSet1.Tables["Main"].Rows[index].EndEdit();
                 dataGridView2.ResumeLayout();
 
+                numOfPapersIntik++;
                 calsTik();
 
-                numOfPapersIntik++;
             }
             catch (Exception) { }
         }
@@ -924,8 +925,8 @@ namespace VelriNia
             string price;
             if (stockCode.StartsWith("YHO"))
             {
-                s1[1] = prise.Split(new char[] { '|' })[0];
-                price = prise.Split(new char[] { '|' })[1];
+                s1[1] = prise.Split(new char[] { '|' })[1];
+                price = prise.Split(new char[] { '|' })[0];
             }
             else
             {
@@ -992,6 +993,7 @@ namespace VelriNia
         public void setForm11(Form11 form)
         {
             this.form = form;
+            online = form.getAuthLevel();
         }
 
 
@@ -1005,7 +1007,7 @@ namespace VelriNia
                 {
                     MessageBox.Show(getTikName());
                     DelegateLoadChartData load = new DelegateLoadChartData(loadTik);
-                    load.BeginInvoke(getTikName(), null, null);
+                    this.BeginInvoke(load, getTikName());
                 }
             }
             catch (Exception) { }
