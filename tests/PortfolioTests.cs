@@ -75,21 +75,10 @@ namespace Tests
         // TestEnv closes every message box, which answers No; this answers the next one Yes.
         static void SayYes(Action act)
         {
-            var watcher = (System.Threading.Timer)typeof(TestEnv).GetField("watcher", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            watcher.Change(Timeout.Infinite, Timeout.Infinite);
-            Form box = null;
-            using (new System.Threading.Timer(delegate
-            {
-                try { if (box == null) box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm"); } catch (InvalidOperationException) { }
-                if (box == null || box.Tag != null) return;
-                box.Tag = "answered";
-                box.BeginInvoke((MethodInvoker)delegate { box.DialogResult = DialogResult.Yes; });
-                watcher.Change(500, 100); // TestEnv closes the boxes that follow
-            }, null, 100, 100))
-            {
-                act();
-                Assert.True(TestEnv.WaitFor(() => box != null && box.Tag != null));
-            }
+            bool answered = false;
+            TestEnv.OnDialog("MessageBoxForm", f => { answered = true; f.DialogResult = DialogResult.Yes; });
+            act();
+            Assert.True(TestEnv.WaitFor(() => answered));
         }
 
         [Fact]

@@ -44,8 +44,8 @@ namespace Tests
             foreach (string d in Directory.GetDirectories(from)) CopyDir(d, Path.Combine(to, Path.GetFileName(d)));
         }
 
-        // Runs the given answer on the next open form of that type name; message boxes are closed
-        // and their text kept in Messages.
+        // Runs the given answer on the next open form of that type name; message boxes are closed,
+        // unless an answer for "MessageBoxForm" is waiting, and their text kept in Messages.
         public static void OnDialog(string typeName, Action<Form> answer)
         {
             lock (dialogs) dialogs[typeName] = answer;
@@ -66,7 +66,7 @@ namespace Tests
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    answer = delegate(Form m) { m.Close(); };
+                    if (answer == null) answer = delegate(Form m) { m.Close(); };
                 }
                 if (answer != null) f.BeginInvoke((MethodInvoker)delegate { answer(f); });
             }
