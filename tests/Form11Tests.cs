@@ -95,6 +95,23 @@ namespace Tests
         }
 
         [Fact]
+        public void MaofTreeAndUsSymbolOpenTheirCharts()
+        {
+            Form11 form = Open();
+            StockBroweWide browse = TestEnv.Field<StockBroweWide>(form, "stockBroweWide1");
+            TreeView maof = TestEnv.Field<TreeView>(browse, "MaofOptTreeView");
+            Assert.Equal("29 ינואר", maof.Nodes[0].Text);
+            maof.SelectedNode = maof.Nodes[0];
+            Assert.Equal("MAOF83000101", form.getActiveChart().ChartControl.code);
+            browse.openNewRadion.Checked = true;
+            TestEnv.Field<TextBox>(browse, "stockText").Text = "MSFT";
+            TestEnv.Field<Button>(browse, "button5").PerformClick();
+            Assert.Equal("YHOMSFT", form.getActiveChart().ChartControl.code);
+            Assert.Equal(2, form.MdiChildren.Length);
+            form.Close();
+        }
+
+        [Fact]
         public void StockIdAndNameLookups()
         {
             Form11 form = Open();
