@@ -754,6 +754,7 @@ namespace ScorpObjLib
 	[System.Runtime.InteropServices.GuidAttribute("2AA4998B-246B-482A-A541-2DAA66CDB7FA")]
 	[System.Runtime.InteropServices.ComImportAttribute()]
 	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+	[System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(ScorpObjLib.IScorpConnEvents), typeof(ScorpObjLib.IScorpConnEvents_EventProvider))]
 	public interface IScorpConnEvents_Event {
 		
 		event ScorpObjLib.IScorpConnEvents_OnConnectionBrokenEventHandler OnConnectionBroken;
