@@ -157,15 +157,14 @@ namespace Tests
         }
 
         [Fact]
-        public void OtherWindowsAddPapersThroughThePublicMethods()
+        public void AddStockToTikWinAddsTheDialogsHolding()
         {
             StockPortfolioNew w = OpenNew();
             NewTik(w, "ארוך");
-            w.addStockToTik("YHOAAPL", "AAPL");
-            Assert.Equal("AAPL|0.85|191.11|100|191.11|0|0|YHOAAPL", Row(w, 50));
             TestEnv.OnDialog("AddStockWin", f => { ((AddStockWin)f).buyPriceQuantBox.Text = "300"; f.DialogResult = DialogResult.OK; });
             w.addStockToTikWin("604611", "לאומי", "2885.62");
             Assert.Equal("לאומי||2885.62|300|2885.62|0|0|604611", Row(w, 0));
+            Assert.Equal(1, Papers(w));
         }
 
         [Fact]

@@ -562,6 +562,7 @@ namespace VelriNia
                     vals[8] = "0";
                     vals[9] = addStockForm.code;
                     dataSet1.Tables["Main"].Rows[numOfPapersIntik].ItemArray = vals;
+                    numOfPapersIntik++;
                     calsTik();
                 }
             }
