@@ -45,7 +45,7 @@ namespace Tests
         }
 
         // Runs the given answer on the next open form of that type name; message boxes are closed,
-        // unless an answer for "MessageBoxForm" is waiting, and their text kept in Messages.
+        // unless an answer for "MessageBoxForm" is waiting, and their text kept in Messages once closed.
         public static void OnDialog(string typeName, Action<Form> answer)
         {
             lock (dialogs) dialogs[typeName] = answer;
@@ -65,8 +65,10 @@ namespace Tests
                 }
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    if (answer == null) answer = delegate(Form m) { m.Close(); };
+                    // Kept once the box is gone: while it is open Mono ignores Close() on the forms it disabled.
+                    string text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    Action<Form> reply = answer ?? delegate(Form m) { m.Close(); };
+                    answer = delegate(Form m) { m.HandleDestroyed += delegate { lock (Messages) Messages.Add(text); }; reply(m); };
                 }
                 if (answer != null) f.BeginInvoke((MethodInvoker)delegate { answer(f); });
             }
