@@ -83,7 +83,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PlusAndMinusChangeEveryParameterBox()
+        public void PlusAndMinusChangeEveryWholeNumberBoxAndACategoryIsNoIndicator()
         {
             DummyPropertyWindow win = OpenIndicators(out Form11 form, out DummyDoc doc);
             SelectIndicator(win, "MACD");
@@ -92,6 +92,12 @@ namespace Tests
             Assert.True(TestEnv.WaitFor(() => Boxes(win, "gbParam1").SequenceEqual(new[] { "27", "13", "10" })));
             TestEnv.Call(win, "button5_Click", null, null);
             Assert.True(TestEnv.WaitFor(() => Boxes(win, "gbParam1").SequenceEqual(new[] { "26", "12", "9" })));
+            TestEnv.Field<GroupBox>(win, "gbParam1").Controls[0].Text = "";
+            TestEnv.Field<GroupBox>(win, "gbParam1").Controls[1].Text = "0.5";
+            TestEnv.Call(win, "button4_Click", null, null);
+            Assert.True(TestEnv.WaitFor(() => Boxes(win, "gbParam1").SequenceEqual(new[] { "", "0.5", "10" })));
+            SelectIndicator(win, "מגמה");
+            Assert.Equal(new[] { "", "0.5", "10" }, Boxes(win, "gbParam1"));
             form.Close();
         }
 
@@ -169,6 +175,29 @@ namespace Tests
         }
 
         [Fact]
+        public void SavesTheChartAndRestoresAMalformedSettingsFile()
+        {
+            Cleanup();
+            DummyPropertyWindow win = OpenIndicators(out Form11 form, out DummyDoc doc);
+            string settings = Path.Combine(TestEnv.AppDir, "winCharts.charts");
+            try
+            {
+                File.WriteAllText(settings, "<configuration>");
+                TestEnv.Field<TabControl>(win, "tabControl1").SelectedIndex = 1;
+                TestEnv.Field<ListBox>(win, "listBox1").SelectedIndex = 2;
+                TestEnv.Call(win, "button2_Click", null, null);
+                Assert.True(SavedAs("MAIN#MA(13)#MA(50);VOL"));
+                new XmlDocument().Load(settings);
+            }
+            finally
+            {
+                form.Close();
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "winCharts.charts"), settings, true);
+                Cleanup();
+            }
+        }
+
+        [Fact]
         public void BrowsePanelLoadsIntoTheActiveChartAndOpensACompareChart()
         {
             Form11 form = Form11Tests.Open();
@@ -196,9 +225,14 @@ namespace Tests
             DummyDoc compare = form.getActiveChart();
             Assert.NotSame(doc, compare);
             string[] formulas = compare.ChartControl.DefaultFormulas.Split('#');
-            Assert.StartsWith("Compare(" + papers.Nodes[1].Text, formulas[0]);
-            Assert.StartsWith("Compare(" + papers.Nodes[0].Text, formulas[1]);
+            Assert.Equal("Compare(" + papers.Nodes[1].Name + ")", formulas[0]);
+            Assert.Equal("Compare(" + papers.Nodes[0].Name + ")", formulas[1]);
             Assert.Equal(Defaults, string.Join("#", formulas.Skip(2)));
+
+            TestEnv.Field<RadioButton>(browse, "searchRadioName").Checked = true;
+            TestEnv.Field<TextBox>(browse, "searchStockText").Text = "טבע";
+            TestEnv.Field<Button>(browse, "button1").PerformClick();
+            Assert.StartsWith("Compare(629014)#Compare(", compare.ChartControl.DefaultFormulas);
             form.Close();
         }
     }

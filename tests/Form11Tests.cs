@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DockSample;
 using VelriNia;
@@ -26,6 +27,16 @@ namespace Tests
             Assert.True(TestEnv.WaitFor(() => ds.Tables["Main"].Rows.Count > 0 && "142".Equals(ds.Tables["Main"].Rows[0][4])));
             Assert.Equal("ת\"א 35", ds.Tables["Main"].Rows[0][0]);
             Assert.Equal(4, ds.Tables["Main"].Rows.Count);
+            StockTickerBasic ticker = TestEnv.Field<StockTickerBasic>(form, "stockTickerBasic1");
+            int filledOn = 0;
+            ds.Tables["Main"].RowChanged += delegate { filledOn = Thread.CurrentThread.ManagedThreadId; };
+            ticker.getPapersByID("604611");
+            Assert.True(TestEnv.WaitFor(() => ds.Tables["Main"].Rows.Count == 1 && "604611".Equals(ds.Tables["Main"].Rows[0][4])));
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, filledOn);
+            lock (TestEnv.Messages) TestEnv.Messages.Clear();
+            ticker.getAllPapersByGroup("NOSUCH", "1");
+            Assert.True(TestEnv.WaitFor(() => { lock (TestEnv.Messages) return TestEnv.Messages.Contains("ארעה שגיאה בעת טעינת נתוני המניות"); }));
+            Assert.Equal("604611", ds.Tables["Main"].Rows[0][4]);
             form.Close();
         }
 

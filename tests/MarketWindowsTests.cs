@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FenvaTia.Easychart.Finance.Win;
@@ -57,7 +58,24 @@ namespace Tests
             TestEnv.Field<Button>(book, "button1").PerformClick();
             Assert.True(TestEnv.WaitFor(() => { lock (TestEnv.Messages) return TestEnv.Messages.Contains("נייר הערך שאתה מחפש אינו קיים אנא נסה שוב"); }));
             Assert.Equal("", TestEnv.Field<TextBox>(book, "lastTimeBox").Text);
-            form.Close();
+            book.Close();
+
+            string list = Path.Combine(TestEnv.AppDir, "Data", "taseFiles", "AllStocks.csv");
+            File.Move(list, list + ".away");
+            try
+            {
+                form.openbuySellBook();
+                book = Application.OpenForms.OfType<BuySellBook_old>().Last();
+                TestEnv.Field<TextBox>(book, "buysellStock").Text = "לאומי";
+                lock (TestEnv.Messages) TestEnv.Messages.Clear();
+                TestEnv.Field<Button>(book, "button1").PerformClick();
+                Assert.True(TestEnv.WaitFor(() => { lock (TestEnv.Messages) return TestEnv.Messages.Contains("נייר הערך שאתה מחפש אינו קיים אנא נסה שוב"); }));
+            }
+            finally
+            {
+                File.Move(list + ".away", list);
+                form.Close();
+            }
         }
 
         [Fact]
@@ -71,6 +89,9 @@ namespace Tests
             Assert.Equal(new object[] { "Nikkei 225", "40453.18", "0.88", null }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal("Shanghai Composite", grid.Rows[2].Cells[0].Value);
             Assert.Equal("-0.63", grid.Rows[1].Cells[2].Value);
+            table.setQouteList("EU");
+            Assert.True(TestEnv.WaitFor(() => "DAX".Equals(grid.Rows[0].Cells[0].Value)));
+            Assert.Equal(6, grid.Rows.Count);
             table.Dispose();
         }
     }

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using VelriNia;
 using Xunit;
@@ -112,6 +113,12 @@ namespace Tests
             Assert.Equal("3.00", Box(w, "perctBox"));
             Assert.Equal("5962.35", Box(w, "totalBox"));
             Assert.Contains("<כמות_x0020_קנייה>200<", File.ReadAllText(Path.Combine(Dir, "Tik11.txt")));
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<כמות_x0020_קנייה>200<", "<כמות_x0020_קנייה>300<"));
+            int filledOn = 0;
+            Table(w).RowChanged += delegate { filledOn = Thread.CurrentThread.ManagedThreadId; };
+            w.refresh();
+            Assert.True(TestEnv.WaitFor(() => "300".Equals(Table(w).Rows[0][3]) && Papers(w) == 2));
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, filledOn);
         }
 
         [Fact]
@@ -152,6 +159,11 @@ namespace Tests
             Paper(w, "NOSUCH", true);
             Assert.Equal(new[] { "ארעה שגיאה בעת טעינת נייר ערך חדש לתיק" }, Said(() => Click(w, "toolStripButton8")));
             Assert.Equal(0, Papers(w));
+            Add(w, "לאומי");
+            Type(w, "NewTikText", "");
+            Assert.Equal(new[] { "יש להקליד שם תיק" }, Said(() => Click(w, "newToolStripButton")));
+            Assert.Equal("לאומי", Table(w).Rows[0][0]);
+            Assert.Equal(1, Papers(w));
         }
 
         [Fact]
@@ -180,6 +192,11 @@ namespace Tests
             Assert.Equal("AAPL|0.85|191.11|100|191.11|0|0|YHOAAPL", Row(w, 1));
             Assert.Equal("85.62", Box(w, "priceBox"));
             Assert.Equal("3.00", Box(w, "perctBox"));
+            Assert.Equal(new[] { "הנתונים נשמרו בהצלחה" }, Said(() => Click(w, "toolStripButton11")));
+            string file = Path.Combine(Dir, "Tik11.txt");
+            File.Delete(file);
+            Directory.CreateDirectory(file);
+            Assert.Equal(new[] { "השמירה נכשלה - ארעה שגיאה" }, Said(() => Click(w, "toolStripButton11")));
         }
 
         [Fact]
@@ -193,19 +210,47 @@ namespace Tests
             Add(w, "בזק");
             NewTik(w, "ב");
             Add(w, "טבע");
+            lock (TestEnv.Messages) TestEnv.Messages.Clear();
             Click(w, "toolStripButton12");
             Assert.Equal(2, Tikim(w).Items.Count);
             Assert.True(TestEnv.WaitFor(() => "לאומי".Equals(Table(w).Rows[0][0]) && Papers(w) == 2));
+            lock (TestEnv.Messages) Assert.Empty(TestEnv.Messages);
             Add(w, "AAPL", true);
             Assert.Equal("YHOAAPL", Table(w).Rows[2][9]);
             Pick(w, 0);
             Click(w, "toolStripButton9");
             Assert.StartsWith("בזק,450.42,100,", Read("Tik11.txt"));
+            Pick(w, 10);
+            Click(w, "toolStripButton9");
+            Add(w, "טבע");
+            Assert.Equal(new object[] { "בזק", "AAPL", "טבע" }, Enumerable.Range(0, 3).Select(i => Table(w).Rows[i][0]));
             Paper(w, "אין כזה");
             Assert.Contains("נייר הערך שאותו אתה מחפש אינו קיים", Said(() => Click(w, "toolStripButton8")));
             SayYes(() => Click(w, "toolStripButton3"));
             Assert.False(File.Exists(Path.Combine(Dir, "Tik11.txt")));
             Assert.Equal(new object[] { "ב" }, Tikim(w).Items.Cast<object>());
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void DeletingAPortfolioAfterAnEmptyEntryOrTheLastOneKeepsTheListInStep(bool classic)
+        {
+            // The list as an older version left it, with an empty entry.
+            Directory.CreateDirectory(Dir);
+            File.WriteAllText(Path.Combine(Dir, "Tikim.txt"), "א|Tik11;ב|Tik12;;ג|Tik13", Encoding.GetEncoding("windows-1255"));
+            File.WriteAllText(Path.Combine(Dir, "counter.txt"), "13");
+            foreach (string tik in new[] { "Tik11", "Tik12", "Tik13" }) File.WriteAllText(Path.Combine(Dir, tik + ".txt"), "");
+            object w = classic ? (object)OpenClassic() : OpenNew();
+            Assert.True(TestEnv.WaitFor(() => Tikim(w).Items.Count == 3));
+            Tikim(w).SelectedIndex = 2;
+            SayYes(() => Click(w, "toolStripButton3"));
+            Assert.False(File.Exists(Path.Combine(Dir, "Tik13.txt")));
+            Assert.Equal("א|Tik11;ב|Tik12", Read("Tikim.txt"));
+            Tikim(w).SelectedIndex = 1;
+            SayYes(() => Click(w, "toolStripButton3"));
+            NewTik(w, "ד");
+            Assert.Equal("א|Tik11;ד|Tik14", Read("Tikim.txt"));
         }
     }
 }

@@ -26,6 +26,8 @@ namespace Tests
         public static void Init()
         {
             if (watcher != null) return;
+            // A window's controls touched from another thread then throw, as on Windows under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             CopyDir(Path.Combine(bin, "Data"), Path.Combine(AppDir, "Data"));
             File.Copy(Path.Combine(bin, "stocksList.txt"), Path.Combine(AppDir, "stocksList.txt"), true);

@@ -161,6 +161,12 @@ namespace VelriNia
         {
             try
             {
+                String TikName = NewTikText.Text.Trim();
+                if (TikName == "" || TikName == "שם תיק")
+                {
+                    MessageBox.Show(this, "יש להקליד שם תיק");
+                    return;
+                }
                 flagNew = true;
                 try
                 {
@@ -175,13 +181,6 @@ namespace VelriNia
                     FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolio,  createTik() = " + ex.Message + " " + ex.StackTrace, "error.txt", true);
                     return;
                 } 
-
-                String TikName = NewTikText.Text.Trim();
-                if (TikName == "" || TikName == "שם תיק")
-                {
-                    MessageBox.Show(this, "יש להקליד שם תיק");
-                    return;
-                }
                 if (!Directory.Exists(TikimPath))
                 {
                     Directory.CreateDirectory(TikimPath);
@@ -256,11 +255,12 @@ namespace VelriNia
                     {
                         for (int i = sIndex; i < strTik.Split(';').Length; i++)
                         {
-                            parts = strTik.Split(';')[sIndex + i];
+                            parts = strTik.Split(';')[i];
                             
                             if (!String.IsNullOrEmpty(parts))
                             {
                                 strAnswer += strTik.Split(';')[i];
+                                sIndex = i;
                                 i = strTik.Split(';').Length;
                             }
                             else
@@ -279,11 +279,11 @@ namespace VelriNia
                     String answer = "";
                     for (int i = 0; i < strTikArr.Length; i++)
                     {
-                        if (i != sIndex)
+                        if (i != sIndex && strTikArr[i].Trim() != "")
                         {
-                            answer += strTikArr[i];
-                            if ((i + 1 < strTikArr.Length) && strTikArr[i].Trim() != "")
+                            if (answer != "")
                                 answer += ";";
+                            answer += strTikArr[i];
                         }
                     }
                     try
@@ -336,8 +336,8 @@ namespace VelriNia
                         int noOfCells = dataGridView2.Rows[0].Cells.Count;
                         for (int i = 0; i < noOfCells; i++)
                             dataGridView2.Rows[indx].Cells[i].Value = "";
-                        for (int j = indx; j <= numOfPapersIntik; j++)
-                            dataSet1.Tables["Main"].Rows[j].ItemArray = dataSet1.Tables["Main"].Rows[j + 1].ItemArray;
+                        for (int j = indx; j < numOfPapersIntik; j++)
+                            dataSet1.Tables["Main"].Rows[j].ItemArray = j + 1 < dataSet1.Tables["Main"].Rows.Count ? dataSet1.Tables["Main"].Rows[j + 1].ItemArray : dataSet1.Tables["Main"].NewRow().ItemArray;
                         dataGridView2.ResumeLayout();
                         numOfPapersIntik--;
                     }
@@ -567,7 +567,9 @@ namespace VelriNia
                 }
             }
             catch (Exception e)
-            { }
+            {
+                MessageBox.Show(this, "ארעה שגיאה בעת טעינת נייר ערך חדש לתיק");
+            }
         }
 
         /// <summary>
@@ -1515,7 +1517,7 @@ namespace VelriNia
         public void refresh()
         {
             DelegateLoadChartData bw = new DelegateLoadChartData(loadTik);
-            bw.BeginInvoke("", null, null);
+            this.BeginInvoke(bw, "");
         }
 
         private void refreshBtn_Click_1(object sender, EventArgs e)
@@ -1694,7 +1696,7 @@ namespace VelriNia
             }
             catch (Exception ex)
             {
-            
+                MessageBox.Show(this, "השמירה נכשלה - ארעה שגיאה");
             }
         }
 

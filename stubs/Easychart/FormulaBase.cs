@@ -1,5 +1,6 @@
 // Stand-in for the Easychart formula library's FormulaBase and SelectFormula: a formula is its name
-// and parameters, parsed from "NAME(p1,p2)"; a bare name takes its usual defaults. No indicator maths.
+// and parameters, parsed from "NAME(p1,p2)"; a bare name takes its usual defaults, and a name that
+// is no formula identifier (such as a category of the indicators tree) gives null. No indicator maths.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -30,7 +31,7 @@ namespace Easychart.Finance
                 param = inner.Length == 0 ? new string[0] : inner.Split(',');
                 name = name.Substring(0, open).Trim();
             }
-            if (name.Length == 0)
+            if (!System.Text.RegularExpressions.Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]*$"))
             {
                 return null;
             }

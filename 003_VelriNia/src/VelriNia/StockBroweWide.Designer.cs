@@ -959,7 +959,7 @@ namespace VelriNia
                         else
                         {
                             Easychart.Finance.FormulaHelper.writeToFile(System.DateTime.Now + " @@@loadNewData_9", "error.txt", true);
-                            form.getActiveChart().ChartControl.DefaultFormulas = "Compare(1" + this.stockID + ")#" + form.getActiveChart().ChartControl.DefaultFormulas;
+                            form.getActiveChart().ChartControl.DefaultFormulas = "Compare(" + stockID + ")#" + form.getActiveChart().ChartControl.DefaultFormulas;
                             form.loadNewData(searchStockText.Text, stockID);
                             form.getActiveChart().ChartControl.NeedRebind();
                         }
@@ -991,7 +991,7 @@ namespace VelriNia
                         {
                             Easychart.Finance.FormulaHelper.writeToFile(System.DateTime.Now + " @@@loadNewData_14", "error.txt", true);
                             form.getActiveChart().ChartControl.DefaultFormulas = "Compare(" + this.stockID + ")#" + form.getActiveChart().ChartControl.DefaultFormulas;
-                            form.loadNewData(searchStockText.Text, this.stockID);
+                            form.loadNewData(stockName, this.stockID);
                             form.getActiveChart().ChartControl.NeedRebind();
                         }
                     }
@@ -1300,7 +1300,7 @@ namespace VelriNia
                         }
                         else
                         {
-                            form.getActiveChart().ChartControl.DefaultFormulas = "Compare(1" + this.stockID + ")#" + form.getActiveChart().ChartControl.DefaultFormulas;
+                            form.getActiveChart().ChartControl.DefaultFormulas = "Compare(" + stockID + ")#" + form.getActiveChart().ChartControl.DefaultFormulas;
                             Easychart.Finance.FormulaHelper.writeToFile(System.DateTime.Now + " @@@loadNewData_6", "error.txt", true);
                             form.loadNewData(searchStockText.Text, stockID);
                             form.getActiveChart().ChartControl.NeedRebind();
@@ -1333,7 +1333,7 @@ namespace VelriNia
                         else
                         {
                             form.getActiveChart().ChartControl.DefaultFormulas = "Compare(" + this.stockID + ")#" + form.getActiveChart().ChartControl.DefaultFormulas;
-                            form.loadNewData(searchStockText.Text, this.stockID);
+                            form.loadNewData(stockName, this.stockID);
                             form.getActiveChart().ChartControl.NeedRebind();
                         }
                     }
@@ -1384,7 +1384,7 @@ namespace VelriNia
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(this, "שגיאה בקריאת הנתונים");
             }
         }
         private void loadMaofOptionList()
@@ -1418,6 +1418,7 @@ namespace VelriNia
             }
             catch (Exception ex)
             {
+                MaofOptTreeView.EndUpdate();
                 MessageBox.Show(this, "שגיאה בטעינת אופציות מעוף");
             }
         }
@@ -1686,7 +1687,7 @@ namespace VelriNia
                  String stockName = this.comapreListBox.Items[i].ToString();
                  
 
-                 defaultFormulas += "Compare(" + stockName + ")#";
+                 defaultFormulas += "Compare(" + stockName.Substring(stockName.LastIndexOf('\t') + 1) + ")#";
              }
              form.openNewWindowCompare("", "", defaultFormulas);
          }

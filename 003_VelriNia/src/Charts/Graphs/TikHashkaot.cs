@@ -211,6 +211,13 @@ namespace VelriNia
             {
 
 
+                string s = NewTikText.Text.Trim();
+                if (s == "" || (s == "שם תיק"))
+                {
+                    MessageBox.Show(this,"יש להקליד שם תיק");
+                    return;
+                }
+
                 flagNew = true;
                 try
                 {
@@ -219,13 +226,6 @@ namespace VelriNia
                     numOfPapersIntik = 0;
                 }
                 catch (Exception) { return; }
-                
-                string s = NewTikText.Text.Trim();
-                if (s == "" || (s == "שם תיק"))
-                {
-                    MessageBox.Show(this,"יש להקליד שם תיק");
-                    return;
-                }
 
               
                 if (!Directory.Exists(TikimPath))
@@ -312,10 +312,11 @@ namespace VelriNia
                     {
                         for (int i = index; i < s.Split(new char[] { ';' }).Length; i++)
                         {
-                            s1 = s.Split(new char[] { ';' })[index + i];
+                            s1 = s.Split(new char[] { ';' })[i];
                             if (s1 != "")
                             {
                                 nextTik += s.Split(new char[] { ';' })[i];
+                                index = i;
                                 i = s.Split(new char[] { ';' }).Length;
                             }
                             else
@@ -337,12 +338,11 @@ namespace VelriNia
 
                     for (int i = 0; i < fields.Length; i++)
                     {
-                        if (i != index)
+                        if (i != index && fields[i].Trim() != "")
                         {
-                            newTikims += fields[i];
-                            if ((i + 1 < fields.Length) && fields[i].Trim() != "")
-
+                            if (newTikims != "")
                                 newTikims += ";";
+                            newTikims += fields[i];
                         }
                     }
                     try
@@ -597,7 +597,7 @@ namespace VelriNia
             }
             catch (System.Exception) { }
         }
-        private void saveTikTofile()
+        private bool saveTikTofile()
         {
             try
             {
@@ -645,10 +645,11 @@ namespace VelriNia
                 }
 
                 File.WriteAllText(path, value, System.Text.Encoding.GetEncoding("windows-1255"));
-
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
         private string[] copyAllValuesStockName()
@@ -829,7 +830,8 @@ namespace VelriNia
                     if (rowSelected > -1)
                     {
                         dataSet1.Tables["Main"].Rows.RemoveAt(rowSelected);
-                        numOfPapersIntik--;
+                        if (rowSelected < numOfPapersIntik)
+                            numOfPapersIntik--;
                     }
                     else
                     {
@@ -846,7 +848,7 @@ namespace VelriNia
         }
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(save);
+            this.BeginInvoke(new WaitCallback(save), new object[] { null });
         }
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
@@ -980,8 +982,7 @@ namespace VelriNia
                     return;
                 }
 
-                saveTikTofile();
-                MessageBox.Show(this,"הנתונים נשמרו בהצלחה");
+                MessageBox.Show(this, saveTikTofile() ? "הנתונים נשמרו בהצלחה" : "השמירה נכשלה - ארעה שגיאה");
             }
             catch (Exception)
             {
@@ -1002,10 +1003,8 @@ namespace VelriNia
 
             try
             {
-                MessageBox.Show(flagNew + "");
                 if (flagNew)
                 {
-                    MessageBox.Show(getTikName());
                     DelegateLoadChartData load = new DelegateLoadChartData(loadTik);
                     this.BeginInvoke(load, getTikName());
                 }

@@ -110,7 +110,7 @@ namespace VelriNia
         {
             
             DelegateOpenChartById runMyMethod = new DelegateOpenChartById(getPapersByIDDelegate);
-            runMyMethod.BeginInvoke(codeID, null, null);
+            this.BeginInvoke(runMyMethod, codeID);
         }
 
         public void getPapersByIDDelegate(String codeID)
@@ -145,22 +145,29 @@ namespace VelriNia
 
         public void getAllPapersByGroupDelegate(String hercev, string type)
         {
-            int numOfpapers = 0;
-            String[] res = getAllPapersIDByGroup(hercev, type);
-            numOfpapers = res.Length;
-            dataSet1.Tables["Main"].Clear();
-            char c = ',';
-            for (int i = 0; i < numOfpapers; i++)
+            try
             {
-                dataSet1.Tables["Main"].Rows.Add();
-                dataSet1.Tables["Main"].Rows[i].BeginEdit();
-                dataSet1.Tables["Main"].Rows[i].ItemArray = res[i].Split(c);
-                dataSet1.Tables["Main"].Rows[i].EndEdit();
+                int numOfpapers = 0;
+                String[] res = getAllPapersIDByGroup(hercev, type);
+                numOfpapers = res.Length;
+                dataSet1.Tables["Main"].Clear();
+                char c = ',';
+                for (int i = 0; i < numOfpapers; i++)
+                {
+                    dataSet1.Tables["Main"].Rows.Add();
+                    dataSet1.Tables["Main"].Rows[i].BeginEdit();
+                    dataSet1.Tables["Main"].Rows[i].ItemArray = res[i].Split(c);
+                    dataSet1.Tables["Main"].Rows[i].EndEdit();
+                }
+                numOfpapers = dataGridView1.RowCount;
+                for (int i = 0; i < numOfpapers; i++)
+                {
+                    colorByPrct(i);
+                }
             }
-            numOfpapers = dataGridView1.RowCount;
-            for (int i = 0; i < numOfpapers; i++)
+            catch (Exception e)
             {
-                colorByPrct(i);
+                MessageBox.Show(this, "ארעה שגיאה בעת טעינת נתוני המניות");
             }
         }
         public void setPaperType(int paperType)

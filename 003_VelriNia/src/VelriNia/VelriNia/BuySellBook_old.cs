@@ -15,7 +15,7 @@ namespace VelriNia
         public delegate void DelegateLoadbuySellData(string code, string symbol, string id, string online);
         public delegate void DelegateLoadChartData(string code, string symbol, string id, string online);
         private string[] stocksArr;
-        private string[] stocksNameArr;
+        private string[] stocksNameArr = new string[0];
         private string[] stocksIDArr;
         private IContainer components;
         private DataGridView dataGridSell;
@@ -52,7 +52,7 @@ namespace VelriNia
         public void loadBuySellBook(string stockID, string stockNAme, string id, string online)
         {
             BuySellBook_old.DelegateLoadbuySellData delegateLoadbuySellData = new BuySellBook_old.DelegateLoadbuySellData(this.loadBuySellBookData);
-            delegateLoadbuySellData.BeginInvoke(stockID, stockNAme, id, online, null, null);
+            this.BeginInvoke(delegateLoadbuySellData, stockID, stockNAme, id, online);
         }
         public void loadBuySellBookDataDelegate(string code, string symbol, string id, string online)
         {
@@ -72,12 +72,13 @@ namespace VelriNia
             }
             catch (Exception)
             {
+                MessageBox.Show(this, "שגיאה בקריאת הנתונים");
             }
         }
         public void loadBuySellBookData(string code, string symbol, string id, string online)
         {
             BuySellBook_old.DelegateLoadChartData delegateLoadChartData = new BuySellBook_old.DelegateLoadChartData(this.loadBuySellBookDataDelegate);
-            delegateLoadChartData.BeginInvoke(code, symbol, id, online, null, null);
+            this.BeginInvoke(delegateLoadChartData, code, symbol, id, online);
         }
         private void loadDataToSreen(string[] lineNodes1, string[] lineNodes2, string[] lineNodes3)
         {
@@ -89,6 +90,7 @@ namespace VelriNia
             }
             catch (Exception)
             {
+                MessageBox.Show(this, "שגיאה בקריאת הנתונים");
             }
         }
         private void loadDataToGrid(string[] value, int index)
@@ -205,6 +207,7 @@ namespace VelriNia
             }
             catch (Exception)
             {
+                MessageBox.Show(this, "שגיאה בקריאת הנתונים");
             }
         }
         private void loadBookorders(object obj)
@@ -220,7 +223,7 @@ namespace VelriNia
         }
         private void button1_Click_1(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(this.loadBookorders));
+            this.BeginInvoke(new WaitCallback(this.loadBookorders), new object[] { null });
         }
         private void textBox1_TextChanged(object sender, EventArgs e)
         {

@@ -822,6 +822,7 @@ namespace DockSample
 		public void ParamToTextBox(string NameAndParam, out string FormulaName, System.Windows.Forms.GroupBox gbParam)
 		{
 			FormulaBase b = FormulaBase.GetFormulaByName(NameAndParam.TrimEnd(new char[] {'!'}));
+			if (b == null) { FormulaName = ""; return; }
 			FormulaName = b.FormulaName;
 			Easychart.Finance.Win.SelectFormula.AddParamToGroupBox(gbParam, ilFormula, b, new EventHandler(tbP4_Leave));
 		}
@@ -942,7 +943,7 @@ namespace DockSample
 		}
 		private void button1_Click(object sender, EventArgs e)
 		{
-			System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(addIndicator));
+			this.BeginInvoke(new WaitCallback(addIndicator), new object[] { null });
 		}
 		private void loadListedItems(object sender, EventArgs e)
 		{
@@ -1067,13 +1068,14 @@ namespace DockSample
 				}
 				catch (Exception)
 				{
+					MessageBox.Show(this, "שגיאה בעת ניסיון המחיקה");
 				}
 			}
 		}
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(deleteInd));
+			this.BeginInvoke(new WaitCallback(deleteInd), new object[] { null });
 		}
 
 
@@ -1227,11 +1229,12 @@ namespace DockSample
 			}
 			catch (Exception)
 			{
+				MessageBox.Show(this, "ארעה שגיאה - נסה שוב");
 			}
 		}
         private void button3_Click(object sender, EventArgs e)
 		{
-			System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(editParameters));
+			this.BeginInvoke(new WaitCallback(editParameters), new object[] { null });
 		}
 
 		private void listBox2_SelectedIndexChanged(object sender, EventArgs e)
@@ -1259,7 +1262,7 @@ namespace DockSample
         }
         private void button4_Click(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(plusSign));
+            this.BeginInvoke(new WaitCallback(plusSign), new object[] { null });
 
         }
         private void plusSign(object obj)
@@ -1269,8 +1272,9 @@ namespace DockSample
                 if (c is TextBox)
                 {
                     string k = ((TextBox)c).Text;
-                    int newVal = Convert.ToInt32(k) + 1;
-                    ((TextBox)c).Text = Convert.ToString(newVal);
+                    int newVal;
+                    if (int.TryParse(k, out newVal))
+                        ((TextBox)c).Text = Convert.ToString(newVal + 1);
                 }
 
             }
@@ -1282,8 +1286,9 @@ namespace DockSample
                 if (c is TextBox)
                 {
                     string k = ((TextBox)c).Text;
-                    int newVal = Convert.ToInt32(k) - 1;
-                    ((TextBox)c).Text = Convert.ToString(newVal);
+                    int newVal;
+                    if (int.TryParse(k, out newVal))
+                        ((TextBox)c).Text = Convert.ToString(newVal - 1);
                 }
 
             }
@@ -1291,7 +1296,7 @@ namespace DockSample
 
         private void button5_Click(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(minusSign));
+            this.BeginInvoke(new WaitCallback(minusSign), new object[] { null });
 
         }
 

@@ -57,6 +57,7 @@ namespace Easychart.Finance.Win
             }
             catch (Exception)
             {
+                throw;
             }
             return xd;
         }
@@ -148,9 +149,9 @@ namespace Easychart.Finance.Win
                 {
                     XmlElement xEl = xn.ChildNodes[i] as XmlElement;
                     string key = xEl.GetAttribute("key").ToString();
-                    if (key == Key && Value != null)
+                    if (key == Key)
                     {
-                        xEl.SetAttribute("value", Value.ToString());
+                        xEl.SetAttribute("value", Value);
                         return;
                     }
                 }

@@ -47,6 +47,7 @@ namespace FenvaTia.Easychart.Finance.Win
 
         public void setQouteList(string quoteList)
         {
+            urlStr = ConfigurationManager.AppSettings["QuotesServiceUrl"];
             if (quoteList == "FOREX")
             {
                 urlStr += ForexQuoteList;
