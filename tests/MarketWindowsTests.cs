@@ -61,6 +61,7 @@ namespace Tests
             book.Close();
 
             string list = Path.Combine(TestEnv.AppDir, "Data", "taseFiles", "AllStocks.csv");
+            File.Delete(list + ".away");
             File.Move(list, list + ".away");
             try
             {
