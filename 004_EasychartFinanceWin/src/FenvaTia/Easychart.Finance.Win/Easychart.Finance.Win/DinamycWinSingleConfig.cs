@@ -51,14 +51,7 @@ namespace Easychart.Finance.Win
         public static XmlDocument LoadFromFile(string Filename)
         {
             XmlDocument xd = new XmlDocument();
-            try
-            {
-                xd.Load(Filename);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            xd.Load(Filename);
             return xd;
         }
         public static void Save(Control C, bool all)
