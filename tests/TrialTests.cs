@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The trial component (001), each test on a sub key of its own, removed at the end;
+    // The trial component (Welriria), each test on a sub key of its own, removed at the end;
     // and the program's start behind it.
     public class TrialTests : IDisposable
     {
