@@ -3,7 +3,7 @@ using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
 using DockSample;
-using FenvaTia.Easychart.Finance.Win;
+using Easychart.Finance.Win;
 
 namespace VelriNia
 {

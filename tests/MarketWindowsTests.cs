@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using FenvaTia.Easychart.Finance.Win;
+using Easychart.Finance.Win;
 using VelriNia;
 using Xunit;
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace FenvaTia.Easychart.Finance.Win
+namespace Easychart.Finance.Win
 {
     public class StockTable : UserControl
     {
@@ -75,7 +75,7 @@ namespace FenvaTia.Easychart.Finance.Win
             try
             {
                 dataGridView1.Rows.Clear();
-                foreach (string line in global::Easychart.Finance.DataClient.TalNiriDataClient.getLines(urlStr))
+                foreach (string line in Easychart.Finance.DataClient.TalNiriDataClient.getLines(urlStr))
                 {
                     dataGridView1.Rows.Add(line.Split(','));
                 }
