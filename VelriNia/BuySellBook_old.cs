@@ -45,14 +45,14 @@ namespace VelriNia
             this.dataGridBuy.Rows.Add(3);
             this.dataGridSell.Rows.Add(3);
         }
-        public void loadBuySellBook(string stockID, string stockNAme, string online)
+        public void loadBuySellBook(string stockID, string stockName, string online)
         {
-            this.loadBuySellBook(stockID, stockNAme, "1", online);
+            this.loadBuySellBook(stockID, stockName, "1", online);
         }
-        public void loadBuySellBook(string stockID, string stockNAme, string id, string online)
+        public void loadBuySellBook(string stockID, string stockName, string id, string online)
         {
             BuySellBook_old.DelegateLoadbuySellData delegateLoadbuySellData = new BuySellBook_old.DelegateLoadbuySellData(this.loadBuySellBookData);
-            this.BeginInvoke(delegateLoadbuySellData, stockID, stockNAme, id, online);
+            this.BeginInvoke(delegateLoadbuySellData, stockID, stockName, id, online);
         }
         public void loadBuySellBookDataDelegate(string code, string symbol, string id, string online)
         {
@@ -66,7 +66,7 @@ namespace VelriNia
                 string[] value2 = bookData[1].Split(';');
                 string[] value3 = bookData[2].Split(';');
                 this.lastTimeBox.Text = bookData[3];
-                this.loadDataToSreen(value, value2, value3);
+                this.loadDataToScreen(value, value2, value3);
                 this.BuySellStockID.Text = code;
                 this.buysellStock.Text = symbol;
             }
@@ -80,7 +80,7 @@ namespace VelriNia
             BuySellBook_old.DelegateLoadChartData delegateLoadChartData = new BuySellBook_old.DelegateLoadChartData(this.loadBuySellBookDataDelegate);
             this.BeginInvoke(delegateLoadChartData, code, symbol, id, online);
         }
-        private void loadDataToSreen(string[] lineNodes1, string[] lineNodes2, string[] lineNodes3)
+        private void loadDataToScreen(string[] lineNodes1, string[] lineNodes2, string[] lineNodes3)
         {
             try
             {
@@ -110,13 +110,13 @@ namespace VelriNia
             this.dataGridBuy.Rows[index].Cells[0].Value = value[6];
             this.dataGridBuy.Rows[index].Cells[1].Value = value[7];
         }
-        private void setSellColor(int index, int cellLength, decimal prec)
+        private void setSellColor(int index, int cellLength, decimal percent)
         {
             for (int i = 0; i < cellLength; i++)
             {
-                if (prec > 0m)
+                if (percent > 0m)
                 {
-                    if (prec > 5m)
+                    if (percent > 5m)
                     {
                         this.dataGridSell.Rows[index].Cells[i].Style.BackColor = Color.Green;
                         this.dataGridSell.Rows[index].Cells[i].Style.ForeColor = Color.White;
@@ -127,7 +127,7 @@ namespace VelriNia
                         this.dataGridSell.Rows[index].Cells[i].Style.ForeColor = Color.Green;
                     }
                 }
-                else if (prec < -5m)
+                else if (percent < -5m)
                 {
                     this.dataGridSell.Rows[index].Cells[i].Style.BackColor = Color.Red;
                     this.dataGridSell.Rows[index].Cells[i].Style.ForeColor = Color.White;
@@ -139,13 +139,13 @@ namespace VelriNia
                 }
             }
         }
-        private void setBuyColor(int index, int cellLength, decimal prec)
+        private void setBuyColor(int index, int cellLength, decimal percent)
         {
             for (int i = 0; i < cellLength; i++)
             {
-                if (prec > 0m)
+                if (percent > 0m)
                 {
-                    if (prec > 5m)
+                    if (percent > 5m)
                     {
                         this.dataGridBuy.Rows[index].Cells[i].Style.BackColor = Color.Green;
                         this.dataGridBuy.Rows[index].Cells[i].Style.ForeColor = Color.White;
@@ -156,7 +156,7 @@ namespace VelriNia
                         this.dataGridBuy.Rows[index].Cells[i].Style.ForeColor = Color.Green;
                     }
                 }
-                else if (prec < -5m)
+                else if (percent < -5m)
                 {
                     this.dataGridBuy.Rows[index].Cells[i].Style.BackColor = Color.Red;
                     this.dataGridBuy.Rows[index].Cells[i].Style.ForeColor = Color.White;

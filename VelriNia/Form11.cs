@@ -122,7 +122,7 @@ namespace VelriNia
             Form win = new Form();
             StockTable stockTable = new StockTable();
             stockTable.Dock = DockStyle.Fill;
-            stockTable.setQouteList(quoteList);
+            stockTable.setQuoteList(quoteList);
             win.Controls.Add(stockTable);
             win.ClientSize = stockTable.Size;
             win.RightToLeft = RightToLeft.Yes;

@@ -214,9 +214,9 @@ namespace VelriNia
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.button3 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.comapreListBox = new System.Windows.Forms.ListBox();
-            this.openComprRadio = new System.Windows.Forms.RadioButton();
-            this.openNewRadion = new System.Windows.Forms.RadioButton();
+            this.compareListBox = new System.Windows.Forms.ListBox();
+            this.openCompareRadio = new System.Windows.Forms.RadioButton();
+            this.openNewRadio = new System.Windows.Forms.RadioButton();
             this.openCurrRadio = new System.Windows.Forms.RadioButton();
             this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
             this.label4 = new System.Windows.Forms.Label();
@@ -726,9 +726,9 @@ namespace VelriNia
             // 
             this.groupBox1.Controls.Add(this.button3);
             this.groupBox1.Controls.Add(this.button2);
-            this.groupBox1.Controls.Add(this.comapreListBox);
-            this.groupBox1.Controls.Add(this.openComprRadio);
-            this.groupBox1.Controls.Add(this.openNewRadion);
+            this.groupBox1.Controls.Add(this.compareListBox);
+            this.groupBox1.Controls.Add(this.openCompareRadio);
+            this.groupBox1.Controls.Add(this.openNewRadio);
             this.groupBox1.Controls.Add(this.openCurrRadio);
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox1.Location = new System.Drawing.Point(0, 0);
@@ -762,36 +762,36 @@ namespace VelriNia
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new System.EventHandler(this.button2_Click_2);
             // 
-            // comapreListBox
+            // compareListBox
             // 
-            this.comapreListBox.FormattingEnabled = true;
-            this.comapreListBox.Location = new System.Drawing.Point(12, 85);
-            this.comapreListBox.Name = "comapreListBox";
-            this.comapreListBox.Size = new System.Drawing.Size(120, 69);
-            this.comapreListBox.TabIndex = 6;
+            this.compareListBox.FormattingEnabled = true;
+            this.compareListBox.Location = new System.Drawing.Point(12, 85);
+            this.compareListBox.Name = "compareListBox";
+            this.compareListBox.Size = new System.Drawing.Size(120, 69);
+            this.compareListBox.TabIndex = 6;
             // 
-            // openComprRadio
+            // openCompareRadio
             // 
-            this.openComprRadio.AutoSize = true;
-            this.openComprRadio.BackColor = System.Drawing.Color.PaleGreen;
-            this.openComprRadio.Location = new System.Drawing.Point(12, 62);
-            this.openComprRadio.Name = "openComprRadio";
-            this.openComprRadio.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.openComprRadio.Size = new System.Drawing.Size(120, 17);
-            this.openComprRadio.TabIndex = 5;
-            this.openComprRadio.Text = "השוואה בין גרפים";
-            this.openComprRadio.UseVisualStyleBackColor = false;
+            this.openCompareRadio.AutoSize = true;
+            this.openCompareRadio.BackColor = System.Drawing.Color.PaleGreen;
+            this.openCompareRadio.Location = new System.Drawing.Point(12, 62);
+            this.openCompareRadio.Name = "openCompareRadio";
+            this.openCompareRadio.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.openCompareRadio.Size = new System.Drawing.Size(120, 17);
+            this.openCompareRadio.TabIndex = 5;
+            this.openCompareRadio.Text = "השוואה בין גרפים";
+            this.openCompareRadio.UseVisualStyleBackColor = false;
             // 
-            // openNewRadion
+            // openNewRadio
             // 
-            this.openNewRadion.AutoSize = true;
-            this.openNewRadion.Location = new System.Drawing.Point(26, 39);
-            this.openNewRadion.Name = "openNewRadion";
-            this.openNewRadion.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.openNewRadion.Size = new System.Drawing.Size(106, 17);
-            this.openNewRadion.TabIndex = 3;
-            this.openNewRadion.Text = "פתח בחלון חדש";
-            this.openNewRadion.UseVisualStyleBackColor = true;
+            this.openNewRadio.AutoSize = true;
+            this.openNewRadio.Location = new System.Drawing.Point(26, 39);
+            this.openNewRadio.Name = "openNewRadio";
+            this.openNewRadio.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.openNewRadio.Size = new System.Drawing.Size(106, 17);
+            this.openNewRadio.TabIndex = 3;
+            this.openNewRadio.Text = "פתח בחלון חדש";
+            this.openNewRadio.UseVisualStyleBackColor = true;
             // 
             // openCurrRadio
             // 
@@ -899,8 +899,8 @@ namespace VelriNia
         private System.Windows.Forms.Button button5;
         private System.Windows.Forms.TreeView AllStockTreeView;
         private System.Windows.Forms.GroupBox groupBox1;
-        public System.Windows.Forms.RadioButton openComprRadio;
-        public System.Windows.Forms.RadioButton openNewRadion;
+        public System.Windows.Forms.RadioButton openCompareRadio;
+        public System.Windows.Forms.RadioButton openNewRadio;
         private System.Windows.Forms.RadioButton openCurrRadio;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
         private System.Windows.Forms.Label label4;
@@ -917,7 +917,7 @@ namespace VelriNia
         private System.Windows.Forms.TreeView treeView1;
         private System.Windows.Forms.TreeView MaofOptTreeView;
         private System.Windows.Forms.GroupBox groupBox6;
-        private System.Windows.Forms.ListBox comapreListBox;
+        private System.Windows.Forms.ListBox compareListBox;
         private System.Windows.Forms.Button button3;
         private System.Windows.Forms.Button button2;
         public Form11 form;
@@ -1028,7 +1028,7 @@ namespace VelriNia
 
         private void AgachtreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            loadSeCTree(sender, e);
+            loadSecTree(sender, e);
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
@@ -1061,23 +1061,23 @@ namespace VelriNia
         private void ISRStockstreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
 
-            loadSeCTree(sender, e);
+            loadSecTree(sender, e);
         }
         private void IndicestreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            loadSeCTree(sender, e);
+            loadSecTree(sender, e);
         }
 
         private void AbroadtreeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            loadSeCTree(sender, e);
+            loadSecTree(sender, e);
         }
 
-        private void loadSeCTree()
+        private void loadSecTree()
         {
             String stockCode = this.stockcode;
             clearTreeNodes();
-            String[] stockIdDessArr = loadStockIdDesc(stockCode);
+            String[] stockIdDescArr = loadStockIdDesc(stockCode);
             int nameIndex = 0;
             int codeIndex = 1;
             if (stockCode.StartsWith("FILE_"))
@@ -1090,31 +1090,31 @@ namespace VelriNia
                 nameIndex = 1;
                 codeIndex = 0;
             }
-            for (int i = 0; i < stockIdDessArr.Length; i++)
+            for (int i = 0; i < stockIdDescArr.Length; i++)
             {
                 Easychart.Finance.FormulaHelper.writeToFile(System.DateTime.Now + " @@@StockBrowseWide AbroadtreeView1_AfterSelect " + i + "  ", "error.txt", true);
                 try
                 {
-                    if (stockIdDessArr[i].Split(';').Length == 4)
+                    if (stockIdDescArr[i].Split(';').Length == 4)
                     {
-                        String stockName = stockIdDessArr[i].Split(';')[nameIndex];
+                        String stockName = stockIdDescArr[i].Split(';')[nameIndex];
                         TreeNode treeNode = new TreeNode(stockName);
-                        treeNode.Name = stockIdDessArr[i].Split(';')[codeIndex];
+                        treeNode.Name = stockIdDescArr[i].Split(';')[codeIndex];
                         Easychart.Finance.FormulaHelper.writeToFile(System.DateTime.Now + " @@@StockBrowseWide AbroadtreebView1_AfterSelect " + treeNode.Name + "  ", "error.txt", true);
                         AllStockTreeView.Nodes.Add(treeNode);
                     }
-                    else if (stockIdDessArr[i].Split(';').Length == 1)
+                    else if (stockIdDescArr[i].Split(';').Length == 1)
                     {
-                        String stockName = stockIdDessArr[i].Split(',')[nameIndex];
+                        String stockName = stockIdDescArr[i].Split(',')[nameIndex];
                         TreeNode treeNode = new TreeNode(stockName);
-                        treeNode.Name = stockIdDessArr[i].Split(',')[codeIndex];
+                        treeNode.Name = stockIdDescArr[i].Split(',')[codeIndex];
                         AllStockTreeView.Nodes.Add(treeNode);
                     }
                     else
                     {
-                        String stockName = stockIdDessArr[i].Split(';')[nameIndex];
+                        String stockName = stockIdDescArr[i].Split(';')[nameIndex];
                         TreeNode treeNode = new TreeNode(stockName);
-                        treeNode.Name = stockIdDessArr[i].Split(';')[codeIndex];
+                        treeNode.Name = stockIdDescArr[i].Split(';')[codeIndex];
                         AllStockTreeView.Nodes.Add(treeNode);
                     }
                 }
@@ -1125,12 +1125,12 @@ namespace VelriNia
             }
         }
 
-        private void loadSeCTree(object sender, TreeViewEventArgs e)
+        private void loadSecTree(object sender, TreeViewEventArgs e)
         {
             try
             {
                 stockcode = e.Node.Name;
-                loadSeCTree();
+                loadSecTree();
             }
             catch (Exception ex)
             {
@@ -1153,7 +1153,7 @@ namespace VelriNia
 
         }
 
-        private void loadDAtaYHO(object sender)
+        private void loadDataYHO(object sender)
         {
             if (IsOpenNewWin())
             {
@@ -1199,7 +1199,7 @@ namespace VelriNia
             form.loadNewData(stockName, stockID);
         }
 
-        private void loadDAtaMain(object sender)
+        private void loadDataMain(object sender)
         {
             try
             {
@@ -1264,7 +1264,7 @@ namespace VelriNia
         }
         private bool IsOpenNewWin()
         {
-            if (openNewRadion.Checked)
+            if (openNewRadio.Checked)
             {
                 return true;
             }
@@ -1272,7 +1272,7 @@ namespace VelriNia
         }
         private bool IsCompare()
         {
-            if (openComprRadio.Checked)
+            if (openCompareRadio.Checked)
             {
                 return true;
             }
@@ -1392,18 +1392,18 @@ namespace VelriNia
             try
             {
                 MaofOptTreeView.BeginUpdate();
-                String[] fileNames = new String[0];
+                String[] maofOptions = new String[0];
                 Easychart.Finance.DataClient.TalNiriDataClient talCl = new Easychart.Finance.DataClient.TalNiriDataClient();
-                fileNames = talCl.getMaofOptionListFromFile();
-                for (int i = 0; i < fileNames.Length; i++)
+                maofOptions = talCl.getMaofOptionListFromFile();
+                for (int i = 0; i < maofOptions.Length; i++)
                 {
                     try
                     {
-                        String expirationDate = (fileNames[i]).Split(',')[1];
+                        String expirationDate = (maofOptions[i]).Split(',')[1];
                         String[] expirationDatearr = expirationDate.Split(' ');
                         String expirationDateDay = expirationDatearr[1];
                         expirationDate = expirationDateDay + " " + expirationDatearr[2];
-                        String stockID = (fileNames[i]).Split(',')[0];
+                        String stockID = (maofOptions[i]).Split(',')[0];
                         TreeNode node = new TreeNode();
                         node.Name = stockID;
                         node.Text = expirationDate;
@@ -1594,7 +1594,7 @@ namespace VelriNia
             stockcode = e.Node.Name;
             if (!e.Node.Name.StartsWith("skip"))
             {
-                this.treeView1.BeginInvoke(new InvokeDelegate(loadSeCTree));
+                this.treeView1.BeginInvoke(new InvokeDelegate(loadSecTree));
             }
         }
 
@@ -1644,7 +1644,7 @@ namespace VelriNia
                 }
                 else if (IsCompare())
                 {
-                    this.comapreListBox.Items.Add(stockName + '\t' + '\t' + '\t' +  stockID);
+                    this.compareListBox.Items.Add(stockName + '\t' + '\t' + '\t' +  stockID);
                 }
                 else
                 {
@@ -1665,12 +1665,12 @@ namespace VelriNia
 
          private void button2_Click_2(object sender, EventArgs e)
          {
-             int itemNum = this.comapreListBox.SelectedIndex;
+             int itemNum = this.compareListBox.SelectedIndex;
              if (itemNum > -1)
              {
                  try
                  {
-                     this.comapreListBox.Items.RemoveAt(itemNum);
+                     this.compareListBox.Items.RemoveAt(itemNum);
                  }
                  catch (Exception ex)
                  {
@@ -1682,9 +1682,9 @@ namespace VelriNia
          private void button3_Click(object sender, EventArgs e)
          {
              String defaultFormulas = "";
-             for (int i = 0; i < this.comapreListBox.Items.Count; i++)
+             for (int i = 0; i < this.compareListBox.Items.Count; i++)
              {
-                 String stockName = this.comapreListBox.Items[i].ToString();
+                 String stockName = this.compareListBox.Items[i].ToString();
                  
 
                  defaultFormulas += "Compare(" + stockName.Substring(stockName.LastIndexOf('\t') + 1) + ")#";

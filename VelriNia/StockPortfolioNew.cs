@@ -39,7 +39,7 @@ namespace VelriNia
         public StockPortfolioNew()
         {
             InitializeComponent();
-            BaindData();
+            BindData();
             online = "0";
         }
 
@@ -47,7 +47,7 @@ namespace VelriNia
         {
             this.form = form;
             InitializeComponent();
-            BaindData();
+            BindData();
             String authLevel = form.getAuthLevel();
             FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolio,   string authlevel = " + form.getAuthLevel(),"error.txt",true);
             if (authLevel == "5")
@@ -60,7 +60,7 @@ namespace VelriNia
             }
         }
 
-        private void BaindData()
+        private void BindData()
         {
             dataSet1.Tables.Add("Main");
 
@@ -369,7 +369,7 @@ namespace VelriNia
                 {
                     saveTikTofile();
                 }
-                calsTik();
+                calcTik();
             }
             catch (Exception ex)
             {
@@ -426,7 +426,7 @@ namespace VelriNia
 
                 dataGridView2.ResumeLayout();
                 calcRow();
-                calsTik();
+                calcTik();
                 numOfPapersIntik++;
             }
             catch (Exception ex)
@@ -472,19 +472,19 @@ namespace VelriNia
                         {
                             stock_from_file = stock_from_file.Replace("MAOF", "");
                         }
-                        bool bol;
+                        bool found;
                         if (stock_from_file.Contains("YHO"))
                         {
-                            bol = (strArr[0].Trim() == stock_from_file);
+                            found = (strArr[0].Trim() == stock_from_file);
                             stock_from_file = stock_from_file.Replace("YHO", "");
                         }
                         else
                         {
-                            bol = (strArr[4].Trim() == stock_from_file);
+                            found = (strArr[4].Trim() == stock_from_file);
                         }
-                        FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolio,  addStockToTik(string fieldsStr)  BEGIN12 i = " + i + " " + bol, "error.txt", true);
+                        FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolio,  addStockToTik(string fieldsStr)  BEGIN12 i = " + i + " " + found, "error.txt", true);
 
-                        if (bol)
+                        if (found)
                         {
                             index = i;
                             i = numOfRows;
@@ -506,7 +506,7 @@ namespace VelriNia
                 String dateToday = DateTime.Now.ToShortDateString();
                 if (stock_code.StartsWith("YHO"))
                 {
-                    String resStrYHO = loadStockDataFromTAse(stock_code);
+                    String resStrYHO = loadStockDataFromTase(stock_code);
                     vals[1] = resStrYHO.Split('|')[1];
                     vals[5] = resStrYHO.Split('|')[0];
                 }
@@ -526,7 +526,7 @@ namespace VelriNia
                 dataGridView2.ResumeLayout();
                 FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolio,  addStockToTik(string fieldsStr)  BEFORE END", "error.txt", true);
                 calcRow();
-                calsTik();
+                calcTik();
                 numOfPapersIntik++;
                 FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolio,  addStockToTik(string fieldsStr)  END", "error.txt", true);
             }
@@ -541,12 +541,12 @@ namespace VelriNia
         /// </summary>
         /// <param name="code"> The code. </param>
         /// <param name="symbol"> The symbol. </param>
-        /// <param name="lastPice"> The last pice. </param>
-        public void addStockToTikWin(String code, String symbol, String lastPice)
+        /// <param name="lastPrice"> The last price. </param>
+        public void addStockToTikWin(String code, String symbol, String lastPrice)
         {
             try
             {
-                AddStockWin addStockForm = new AddStockWin(code, symbol, lastPice);
+                AddStockWin addStockForm = new AddStockWin(code, symbol, lastPrice);
                 DialogResult res = addStockForm.ShowDialog(this);
                 if (res == DialogResult.OK)
                 {
@@ -563,7 +563,7 @@ namespace VelriNia
                     vals[9] = addStockForm.code;
                     dataSet1.Tables["Main"].Rows[numOfPapersIntik].ItemArray = vals;
                     numOfPapersIntik++;
-                    calsTik();
+                    calcTik();
                 }
             }
             catch (Exception e)
@@ -577,14 +577,14 @@ namespace VelriNia
         /// </summary>
         /// <param name="rowIndex"> The index of the cell to be edited. </param>
         /// <param name="symbol"> The Symbol to be edited. </param>
-        /// <param name="dataOfPurchase"> The date of purchase. </param>
+        /// <param name="dateOfPurchase"> The date of purchase. </param>
         /// <param name="numOfUnits"> The number of units. </param>
         /// <param name="sumMoney"> The sum money. </param>
-        public void editStockWin(int rowIndex, String symbol, String dataOfPurchase, String numOfUnits, String sumMoney, String purchasePrice)
+        public void editStockWin(int rowIndex, String symbol, String dateOfPurchase, String numOfUnits, String sumMoney, String purchasePrice)
         {
             try
             {
-                EditStockWin editStockWin = new EditStockWin(symbol,dataOfPurchase,numOfUnits,sumMoney, purchasePrice);
+                EditStockWin editStockWin = new EditStockWin(symbol,dateOfPurchase,numOfUnits,sumMoney, purchasePrice);
                 DialogResult res = editStockWin.ShowDialog(this);
                 if (res == DialogResult.OK)
                 {
@@ -592,7 +592,7 @@ namespace VelriNia
                     this.dataGridView2.Rows[rowIndex].Cells[3].Value = editStockWin.buyPriceQuantBox.Text;
                     this.dataGridView2.Rows[rowIndex].Cells[4].Value = editStockWin.buyDateBox.Text;
                     calcRow();
-                    calsTik();
+                    calcTik();
                     saveTikTofile();
 
                 }
@@ -610,7 +610,7 @@ namespace VelriNia
                 col.ReadOnly = false;
             }
             String[] vals = new String[10];
-            String resStr = loadStockDataFromTAse(stockCode);
+            String resStr = loadStockDataFromTase(stockCode);
             vals[0] = symbol;
             String sPrice;
             if (stockCode.StartsWith("YHO"))
@@ -623,22 +623,22 @@ namespace VelriNia
                 vals[1] = resStr.Split(',')[3];
                 sPrice = resStr.Split(',')[1];
             }
-            double PRICE = Convert.ToDouble(sPrice);
+            double price = Convert.ToDouble(sPrice);
             String dateToday = DateTime.Now.ToShortDateString();
-            PRICE = Math.Round(PRICE, 2);
-            vals[2] = PRICE.ToString();
+            price = Math.Round(price, 2);
+            vals[2] = price.ToString();
             if (stockQuantText.Text == "כמות מניות" || stockQuantText.Text == "")
                 vals[3] = "100";
             else
                 vals[3] = stockQuantText.Text;
             vals[4] = dateToday;
-            vals[5] = PRICE.ToString();
+            vals[5] = price.ToString();
             vals[6] = dateToday;
             vals[7] = "0";
             vals[8] = "0";
             vals[9] = stockCode;
             dataSet1.Tables["Main"].Rows.Add((object[])vals);
-            calsTik();
+            calcTik();
         }
 
         private void addStockToTik()
@@ -666,7 +666,7 @@ namespace VelriNia
                     }
                 }
                 String[] vals = new String[10];
-                String resStr = loadStockDataFromTAse(stockCode);
+                String resStr = loadStockDataFromTase(stockCode);
                 vals[0] = stockTextBox.Text;
                 String sPrice;
                 if (stockCode.StartsWith("YHO"))
@@ -679,16 +679,16 @@ namespace VelriNia
                     vals[1] = resStr.Split(',')[3];
                     sPrice = resStr.Split(',')[1];
                 }
-                double PRICE = Convert.ToDouble(sPrice);
+                double price = Convert.ToDouble(sPrice);
                 String dateToday = DateTime.Now.ToShortDateString();
-                PRICE = Math.Round(PRICE, 2);
-                vals[2] = PRICE.ToString();
+                price = Math.Round(price, 2);
+                vals[2] = price.ToString();
                 if (stockQuantText.Text == "כמות מניות" || stockQuantText.Text == "")
                     vals[3] = "100";
                 else
                     vals[3] = stockQuantText.Text;
                 vals[4] = dateToday;
-                vals[5] = PRICE.ToString();
+                vals[5] = price.ToString();
                 vals[6] = dateToday;
                 vals[7] = "0";
                 vals[8] = "0";
@@ -696,7 +696,7 @@ namespace VelriNia
                 dataSet1.Tables["Main"].Rows[numOfPapersIntik].ItemArray = vals;
                 dataGridView2.ResumeLayout();
                 numOfPapersIntik++;
-                calsTik();
+                calcTik();
             }
             catch (Exception e)
             {
@@ -718,10 +718,10 @@ namespace VelriNia
                 {
                     try
                     {
-                        double buyPeice = Convert.ToDouble(dataGridView2.Rows[i].Cells[2].Value.ToString());
+                        double buyPrice = Convert.ToDouble(dataGridView2.Rows[i].Cells[2].Value.ToString());
                         double LastPrice = Convert.ToDouble(dataGridView2.Rows[i].Cells[5].Value.ToString());
                         int quant = Convert.ToInt32(dataGridView2.Rows[i].Cells[3].Value.ToString());
-                        double res = ((LastPrice - buyPeice) * quant) / 100;
+                        double res = ((LastPrice - buyPrice) * quant) / 100;
                         res = Math.Round(res, 2);
                         dataGridView2.Rows[i].Cells[7].Value = res.ToString();
                         String res1 = res.ToString();
@@ -731,9 +731,9 @@ namespace VelriNia
                             res1 = res1 + "-";
                         }
                         dataGridView2.Rows[i].Cells[7].Value = res1;
-                        double percenttage = Math.Round(((LastPrice / buyPeice) - 1) * 100, 2);
-                        dataGridView2.Rows[i].Cells[8].Value = percenttage;
-                        String pct = percenttage.ToString();
+                        double percentage = Math.Round(((LastPrice / buyPrice) - 1) * 100, 2);
+                        dataGridView2.Rows[i].Cells[8].Value = percentage;
+                        String pct = percentage.ToString();
                         if (pct.IndexOf('-') > -1)
                         {
                             pct = pct.Split('-')[1];
@@ -759,26 +759,26 @@ namespace VelriNia
             }
         }
 
-        private void calsTik()
+        private void calcTik()
         {
             try
             {
                 int numOfRows = dataSet1.Tables["Main"].Rows.Count;
-                decimal r2 = 0;
-                decimal total1 = 0;
-                decimal total2 = 0;
+                decimal profit = 0;
+                decimal buyTotal = 0;
+                decimal currTotal = 0;
                 if (numOfPapersIntik > 0)
                 {
                     for (int i = 0; i < numOfPapersIntik; i++)
                     {
                         
-                        r2 = r2 + Convert.ToDecimal(dataGridView2.Rows[i].Cells[7].Value.ToString());
+                        profit = profit + Convert.ToDecimal(dataGridView2.Rows[i].Cells[7].Value.ToString());
                         decimal buyPrice = Convert.ToDecimal(dataGridView2.Rows[i].Cells[2].Value.ToString());
                         decimal lastPrice = Convert.ToDecimal(dataGridView2.Rows[i].Cells[5].Value.ToString());
                         decimal buyQuant = Convert.ToDecimal(dataGridView2.Rows[i].Cells[3].Value.ToString());
                         decimal dailyChange = Convert.ToDecimal(dataGridView2.Rows[i].Cells[1].Value.ToString());
-                        total1 = total1 + buyPrice * buyQuant;
-                        total2 = total2 + lastPrice * buyQuant;
+                        buyTotal = buyTotal + buyPrice * buyQuant;
+                        currTotal = currTotal + lastPrice * buyQuant;
                         if (dailyChange >= 0)
                         {
                             dataGridView2.Rows[i].Cells[1].Style.BackColor = Color.Green;
@@ -797,10 +797,10 @@ namespace VelriNia
                     }
                     
 
-                    perctBox.Text = "" + ((Math.Round(total2 / total1, 2) - 1) * 100);
-                    priceBox.Text = "" + r2;
-                    totalBox.Text = "" + (total2 / 100);
-                    if (r2 >= 0)
+                    perctBox.Text = "" + ((Math.Round(currTotal / buyTotal, 2) - 1) * 100);
+                    priceBox.Text = "" + profit;
+                    totalBox.Text = "" + (currTotal / 100);
+                    if (profit >= 0)
                     {
                         perctBox.BackColor = Color.Green;
                         priceBox.BackColor = Color.Green;
@@ -837,11 +837,11 @@ namespace VelriNia
             {
                 String path = Path.GetDirectoryName(Application.ExecutablePath);
                 String allTikPath = path + "\\Data\\Tikim\\Tikim.txt";
-                String allTkName = File.ReadAllText(allTikPath,System.Text.Encoding.GetEncoding("windows-1255"));
-                allTkName = parseTikim(allTkName);
-                String allTkNamePArt = allTkName.Split(';')[TikimBox1.SelectedIndex];
-                allTkName = allTkNamePArt.Split('|')[1];
-                allTikPath = path + "\\Data\\Tikim\\" + allTkName + ".txt";
+                String allTikName = File.ReadAllText(allTikPath,System.Text.Encoding.GetEncoding("windows-1255"));
+                allTikName = parseTikim(allTikName);
+                String allTikNamePart = allTikName.Split(';')[TikimBox1.SelectedIndex];
+                allTikName = allTikNamePart.Split('|')[1];
+                allTikPath = path + "\\Data\\Tikim\\" + allTikName + ".txt";
                 dataSet1.Tables["Main"].WriteXml(allTikPath);
                 MessageBox.Show(this, "הנתונים נשמרו בהצלחה");
             }
@@ -865,7 +865,7 @@ namespace VelriNia
         /// </summary>
         /// <param name="stockCode"> The stock code. </param>
         /// <returns></returns>
-        private String[] loadStockArrDataFromTAse(String[] stockCode)
+        private String[] loadStockArrDataFromTase(String[] stockCode)
         {
             try
             {
@@ -915,7 +915,7 @@ namespace VelriNia
                     {
                         dataGridView2.Rows[i].Cells[5].Value = res[0].Split(',')[1];
                     }
-                    calsTik();
+                    calcTik();
                     calcRow();
                 }
                 return stockArrCode;
@@ -932,7 +932,7 @@ namespace VelriNia
         /// </summary>
         /// <param name="stockCode"> The stock code. </param>
         /// <returns></returns>
-        private String loadStockDataFromTAse(String stockCode)
+        private String loadStockDataFromTase(String stockCode)
         {
             try
             {
@@ -1130,7 +1130,7 @@ namespace VelriNia
                     FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolioNew EXCEPTION loadTik20" + ex.Message + " " + ex.StackTrace, "error.txt", true);
                 }
                 try{
-                calsTik();
+                calcTik();
                 FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolioNew loadTik21", "error.txt", true);
                 }
                 catch(Exception ex){
@@ -1214,10 +1214,10 @@ namespace VelriNia
                 try
                 {
                     FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolioNew loadAllDataFromServer YHOstr " + YHOstr, "error.txt", true);
-                    int numOfYhoPaprs = YHOstr.Split(',').Length;
-                    FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolioNew loadAllDataFromServer numOfYhoPaprs " + numOfYhoPaprs, "error.txt", true);
-                    String[] yhoArr = new String[numOfYhoPaprs];
-                    for (int i = 0; i < numOfYhoPaprs; i++)
+                    int numOfYhoPapers = YHOstr.Split(',').Length;
+                    FormulaHelper.writeToFile(DateTime.Now + " @@@StockPortfolioNew loadAllDataFromServer numOfYhoPaprs " + numOfYhoPapers, "error.txt", true);
+                    String[] yhoArr = new String[numOfYhoPapers];
+                    for (int i = 0; i < numOfYhoPapers; i++)
                     {
                         yhoArr[i] = YHOstr.Split(',')[i];
                     }
@@ -1337,7 +1337,7 @@ namespace VelriNia
             {
                 vals[0] = fieldsFromFile[0];
                 String stockID = fieldsFromFile[8];
-                resStr = loadStockDataFromTAse(stockID);
+                resStr = loadStockDataFromTase(stockID);
                 if (stockID.StartsWith("YHO"))
                 {
                     vals[1] = resStr.Split('|')[1];
@@ -1371,7 +1371,7 @@ namespace VelriNia
                 dataSet1.Tables["Main"].Rows[index].EndEdit();
 
                 dataGridView2.ResumeLayout();
-                calsTik();
+                calcTik();
                 numOfPapersIntik++;
             }
             catch (Exception ex)
@@ -1388,8 +1388,8 @@ namespace VelriNia
                 String allTikPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\Data\\Tikim\\Tikim.txt";
                 String allTikimRows = File.ReadAllLines(allTikPath, System.Text.Encoding.GetEncoding("windows-1255"))[0];
                 allTikimRows = parseTikim(allTikimRows);
-                String allTkName1 = allTikimRows.Split(';')[TikimBox1.SelectedIndex];
-                allTikimRows = allTkName1.Split('|')[0];
+                String allTikName1 = allTikimRows.Split(';')[TikimBox1.SelectedIndex];
+                allTikimRows = allTikName1.Split('|')[0];
                 return allTikimRows;
             }
             catch (Exception ex)
@@ -1410,8 +1410,8 @@ namespace VelriNia
                 String allTikPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\Data\\Tikim\\Tikim.txt";
                 String allTikimRows = File.ReadAllLines(allTikPath, System.Text.Encoding.GetEncoding("windows-1255"))[0];
                 allTikimRows = parseTikim(allTikimRows);
-                String allTkName1 = allTikimRows.Split(';')[TikimBox1.SelectedIndex];
-                allTikimRows = allTkName1.Split('|')[1];
+                String allTikName1 = allTikimRows.Split(';')[TikimBox1.SelectedIndex];
+                allTikimRows = allTikName1.Split('|')[1];
                 return allTikimRows;
             }
             catch (Exception ex)
@@ -1455,7 +1455,7 @@ namespace VelriNia
         {
             stockTextBox.Text = "";
         }
-        public void loadTickAsynch(String tikName)
+        public void loadTikAsync(String tikName)
         {
 
 
@@ -1467,7 +1467,7 @@ namespace VelriNia
         {
             try
             {
-                loadTickAsynch(getTikName());
+                loadTikAsync(getTikName());
             }
             catch (Exception ex) 
             { }
@@ -1524,7 +1524,7 @@ namespace VelriNia
         {
             try
             {
-                loadTickAsynch(getTikName());
+                loadTikAsync(getTikName());
             }
             catch (Exception ex)
             { }
@@ -1589,7 +1589,7 @@ namespace VelriNia
             try
             {
                 deleteStock();
-                calsTik();
+                calcTik();
             }
             catch (Exception ex)
             { }
@@ -1627,7 +1627,7 @@ namespace VelriNia
         }
         public void cellClick(object obj)
         {
-            DelegateCalcTik bw1 = new DelegateCalcTik(calsTik);
+            DelegateCalcTik bw1 = new DelegateCalcTik(calcTik);
             bw1.BeginInvoke(null, null);
         }
         private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)

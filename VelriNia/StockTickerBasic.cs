@@ -14,10 +14,10 @@ namespace VelriNia
         public StockTickerBasic()
         {
             InitializeComponent();
-            BaindData();
+            BindData();
         }
 
-        private void BaindData()
+        private void BindData()
         {
             dataSet1.Tables.Add("Main");
             dataSet1.Tables["Main"].Columns.Add("שם נייר ערך");

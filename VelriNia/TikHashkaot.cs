@@ -22,9 +22,9 @@ namespace VelriNia
         {
 
             InitializeComponent();
-            BaindData();
+            BindData();
         }
-        private void BaindData()
+        private void BindData()
         {
             dataSet1.Tables.Add("Main");
             dataSet1.Tables["Main"].Columns.Add("שם נייר ערך");
@@ -424,18 +424,18 @@ namespace VelriNia
                 }
 
                 string[] s1 = new string[10];
-                string prise = loadStockDataFromTAse(stockCode);
+                string stockData = loadStockDataFromTase(stockCode);
                 s1[0] = stockTextBox.Text;
                 string price;
                 if (stockCode.StartsWith("YHO"))
                 {
-                    s1[1] = prise.Split(new char[] { '|' })[1];
-                    price = prise.Split(new char[] { '|' })[0];
+                    s1[1] = stockData.Split(new char[] { '|' })[1];
+                    price = stockData.Split(new char[] { '|' })[0];
                 }
                 else
                 {
-                    s1[1] = prise.Split(new char[] { ',' })[3];
-                    price = prise.Split(new char[] { ',' })[1];
+                    s1[1] = stockData.Split(new char[] { ',' })[3];
+                    price = stockData.Split(new char[] { ',' })[1];
                 }
 
                 double p = Convert.ToDouble(price);
@@ -465,7 +465,7 @@ namespace VelriNia
                 dataGridView2.ResumeLayout();
                 
                 numOfPapersIntik++;
-                calsTik();
+                calcTik();
 
                 saveTikTofile();
                 
@@ -498,14 +498,14 @@ namespace VelriNia
                     profit = Math.Round(profit, 2);
                     dataGridView2.Rows[j].Cells[7].Value = profit.ToString();
 
-                    string color = profit.ToString();
-                    if (color.IndexOf('-') > -1)
+                    string profitText = profit.ToString();
+                    if (profitText.IndexOf('-') > -1)
                     {
-                        color = color.Split(new char[] { '-' })[1];
-                        color += "-";
+                        profitText = profitText.Split(new char[] { '-' })[1];
+                        profitText += "-";
 
                     }
-                    dataGridView2.Rows[j].Cells[7].Value = color;
+                    dataGridView2.Rows[j].Cells[7].Value = profitText;
                     double p = Math.Round(((currPrice / buyPrice) - 1) * 100, 2);
 
                     dataGridView2.Rows[j].Cells[8].Value = p;
@@ -517,7 +517,7 @@ namespace VelriNia
                         dataGridView2.Rows[j].Cells[8].Style.BackColor = Color.Red;
 
                     }
-                    else if (color != "")
+                    else if (profitText != "")
                     {
                         dataGridView2.Rows[j].Cells[8].Style.BackColor = Color.Green;
 
@@ -534,7 +534,7 @@ namespace VelriNia
             }
 
         }
-        private void calsTik()
+        private void calcTik()
         {
             try
             {
@@ -661,7 +661,7 @@ namespace VelriNia
             }
             return stockNames;
         }
-        private String[] loadStockArrDataFromTAse(String[] stockCode)
+        private String[] loadStockArrDataFromTase(String[] stockCode)
         {
             try
             {
@@ -710,7 +710,7 @@ namespace VelriNia
                             dataGridView2.Rows[i].Cells[5].Value = detailsOfEachStock[0].Split(new char[] { ',' })[1];
                         }
 
-                        calsTik();
+                        calcTik();
                        
                         calcRow();
                     }
@@ -729,7 +729,7 @@ namespace VelriNia
                 return null;
             }
         }
-        private string loadStockDataFromTAse(string stockCode)
+        private string loadStockDataFromTase(string stockCode)
         {
             try
             {
@@ -866,17 +866,17 @@ namespace VelriNia
             {
                 s1[0] = fieldsFromFile[0];
                 string stockCode = fieldsFromFile[8];
-                string prise = loadStockDataFromTAse(stockCode);
+                string stockData = loadStockDataFromTase(stockCode);
                 string price;
                 if (stockCode.StartsWith("YHO"))
                 {
-                    s1[1] = prise.Split(new char[] { '|' })[1];
-                    price = prise.Split(new char[] { '|' })[0];
+                    s1[1] = stockData.Split(new char[] { '|' })[1];
+                    price = stockData.Split(new char[] { '|' })[0];
                 }
                 else
                 {
-                    s1[1] = prise.Split(new char[] { ',' })[3];
-                    price = prise.Split(new char[] { ',' })[1];
+                    s1[1] = stockData.Split(new char[] { ',' })[3];
+                    price = stockData.Split(new char[] { ',' })[1];
                 }
 
                 double p = Convert.ToDouble(price);
@@ -909,7 +909,7 @@ namespace VelriNia
                 dataGridView2.ResumeLayout();
 
                 numOfPapersIntik++;
-                calsTik();
+                calcTik();
 
             }
             catch (Exception) { }
@@ -922,18 +922,18 @@ namespace VelriNia
             }
 
             string[] s1 = new string[10];
-            string prise = loadStockDataFromTAse(stockCode);
+            string stockData = loadStockDataFromTase(stockCode);
             s1[0] = symbol;
             string price;
             if (stockCode.StartsWith("YHO"))
             {
-                s1[1] = prise.Split(new char[] { '|' })[1];
-                price = prise.Split(new char[] { '|' })[0];
+                s1[1] = stockData.Split(new char[] { '|' })[1];
+                price = stockData.Split(new char[] { '|' })[0];
             }
             else
             {
-                s1[1] = prise.Split(new char[] { ',' })[3];
-                price = prise.Split(new char[] { ',' })[1];
+                s1[1] = stockData.Split(new char[] { ',' })[3];
+                price = stockData.Split(new char[] { ',' })[1];
             }
 
             double p = Convert.ToDouble(price);
@@ -959,7 +959,7 @@ namespace VelriNia
 
             dataSet1.Tables["Main"].Rows.Add(s1);
 
-            calsTik();
+            calcTik();
 
             saveTikTofile();
         }

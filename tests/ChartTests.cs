@@ -217,7 +217,7 @@ namespace Tests
             form.setTimeFrame("minute3", "");
             Assert.Equal("MINUTE3", doc.ChartControl.CurrentDataCycle);
 
-            browse.openComprRadio.Checked = true;
+            browse.openCompareRadio.Checked = true;
             papers.SelectedNode = papers.Nodes[1];
             papers.SelectedNode = papers.Nodes[0];
             Assert.Single(form.MdiChildren);

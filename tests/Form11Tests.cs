@@ -60,7 +60,7 @@ namespace Tests
         static void Search(Form11 form, bool byName, string text)
         {
             StockBroweWide browse = TestEnv.Field<StockBroweWide>(form, "stockBroweWide1");
-            browse.openNewRadion.Checked = true;
+            browse.openNewRadio.Checked = true;
             TestEnv.Field<RadioButton>(browse, byName ? "searchRadioName" : "searchRadioID").Checked = true;
             TestEnv.Field<TextBox>(browse, "searchStockText").Text = text;
             TestEnv.Field<Button>(browse, "button1").PerformClick();
@@ -114,7 +114,7 @@ namespace Tests
             Assert.Equal("29 ינואר", maof.Nodes[0].Text);
             maof.SelectedNode = maof.Nodes[0];
             Assert.Equal("MAOF83000101", form.getActiveChart().ChartControl.code);
-            browse.openNewRadion.Checked = true;
+            browse.openNewRadio.Checked = true;
             TestEnv.Field<TextBox>(browse, "stockText").Text = "MSFT";
             TestEnv.Field<Button>(browse, "button5").PerformClick();
             Assert.Equal("YHOMSFT", form.getActiveChart().ChartControl.code);

@@ -84,13 +84,13 @@ namespace Tests
         {
             TestEnv.Init();
             StockTable table = new StockTable();
-            table.setQouteList("ASIA");
+            table.setQuoteList("ASIA");
             DataGridView grid = TestEnv.Field<DataGridView>(table, "dataGridView1");
             Assert.True(TestEnv.WaitFor(() => grid.Rows.Count > 1));
             Assert.Equal(new object[] { "Nikkei 225", "40453.18", "0.88", null }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal("Shanghai Composite", grid.Rows[2].Cells[0].Value);
             Assert.Equal("-0.63", grid.Rows[1].Cells[2].Value);
-            table.setQouteList("EU");
+            table.setQuoteList("EU");
             Assert.True(TestEnv.WaitFor(() => "DAX".Equals(grid.Rows[0].Cells[0].Value)));
             Assert.Equal(6, grid.Rows.Count);
             table.Dispose();

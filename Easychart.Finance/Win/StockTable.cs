@@ -21,7 +21,7 @@ namespace Easychart.Finance.Win
         string USIndicesQuoteList="771,770,769,768,27,26,21,28,23,22";
         string ForexQuoteList = "515,519,512,508,507,2,1,11,10,9,3";
         string EUIndicesQuoteList = "503,345,225,25,24";
-        string commoditesQuoteList = "506,505,504,336,335,334,333";
+        string commoditiesQuoteList = "506,505,504,336,335,334,333";
         string AsiaQuoteList = "500,501,502";
 
         public StockTable()
@@ -29,7 +29,7 @@ namespace Easychart.Finance.Win
             this.InitializeComponent();
            
         }
-        private void BaindData()
+        private void BindData()
         {
             dataSet1.Tables.Add("Main");
             dataSet1.Tables["Main"].Columns.Add("שם נייר ערך");
@@ -45,7 +45,7 @@ namespace Easychart.Finance.Win
             dataGridView1.EditMode = DataGridViewEditMode.EditOnEnter;
         }
 
-        public void setQouteList(string quoteList)
+        public void setQuoteList(string quoteList)
         {
             urlStr = ConfigurationManager.AppSettings["QuotesServiceUrl"];
             if (quoteList == "FOREX")
@@ -62,7 +62,7 @@ namespace Easychart.Finance.Win
             }
             else if (quoteList == "COMM")
             {
-                urlStr += commoditesQuoteList;
+                urlStr += commoditiesQuoteList;
             }
             else if (quoteList == "ASIA")
             {
