@@ -51,8 +51,7 @@ namespace VelriNia
         }
         public void loadBuySellBook(string stockID, string stockName, string id, string online)
         {
-            BuySellBook_old.DelegateLoadbuySellData delegateLoadbuySellData = new BuySellBook_old.DelegateLoadbuySellData(this.loadBuySellBookData);
-            this.BeginInvoke(delegateLoadbuySellData, stockID, stockName, id, online);
+            this.BeginInvoke(new DelegateLoadbuySellData(this.loadBuySellBookData), stockID, stockName, id, online);
         }
         public void loadBuySellBookDataDelegate(string code, string symbol, string id, string online)
         {
@@ -60,8 +59,7 @@ namespace VelriNia
             this.online = online;
             try
             {
-                TalNiriDataClient selnoRelDataClient = new TalNiriDataClient();
-                string[] bookData = selnoRelDataClient.getBookData(code, id, online);
+                string[] bookData = new TalNiriDataClient().getBookData(code, id, online);
                 string[] value = bookData[0].Split(';');
                 string[] value2 = bookData[1].Split(';');
                 string[] value3 = bookData[2].Split(';');
@@ -77,8 +75,7 @@ namespace VelriNia
         }
         public void loadBuySellBookData(string code, string symbol, string id, string online)
         {
-            BuySellBook_old.DelegateLoadChartData delegateLoadChartData = new BuySellBook_old.DelegateLoadChartData(this.loadBuySellBookDataDelegate);
-            this.BeginInvoke(delegateLoadChartData, code, symbol, id, online);
+            this.BeginInvoke(new DelegateLoadChartData(this.loadBuySellBookDataDelegate), code, symbol, id, online);
         }
         private void loadDataToScreen(string[] lineNodes1, string[] lineNodes2, string[] lineNodes3)
         {
@@ -95,12 +92,10 @@ namespace VelriNia
         }
         private void loadDataToGrid(string[] value, int index)
         {
-            string s = value[2];
-            decimal parh = Convert.ToDecimal(s);
-            string s2 = value[6];
-            decimal parh2 = Convert.ToDecimal(s2);
-            this.setSellColor(index, 4, parh);
-            this.setBuyColor(index, 4, parh2);
+            decimal sellChange = Convert.ToDecimal(value[2]);
+            decimal buyChange = Convert.ToDecimal(value[6]);
+            this.setSellColor(index, 4, sellChange);
+            this.setBuyColor(index, 4, buyChange);
             this.dataGridSell.Rows[index].Cells[2].Value = value[0];
             this.dataGridSell.Rows[index].Cells[3].Value = value[1];
             this.dataGridSell.Rows[index].Cells[0].Value = value[2];
@@ -172,8 +167,7 @@ namespace VelriNia
         {
             for (int i = 0; i < this.stocksNameArr.Length; i++)
             {
-                string a = this.stocksNameArr[i];
-                if (stockName.Equals(a))
+                if (stockName.Equals(this.stocksNameArr[i]))
                 {
                     return this.stocksIDArr[i];
                 }
@@ -185,20 +179,13 @@ namespace VelriNia
             AutoCompleteStringCollection autoCompleteStringCollection = new AutoCompleteStringCollection();
             try
             {
-                Encoding encoding = Encoding.GetEncoding("windows-1255");
-                this.stocksArr = System.IO.File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + "\\Data\\taseFiles\\AllStocks.csv", encoding);
+                this.stocksArr = File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + "\\Data\\taseFiles\\AllStocks.csv", Encoding.GetEncoding("windows-1255"));
                 this.stocksNameArr = new string[this.stocksArr.Length];
                 this.stocksIDArr = new string[this.stocksArr.Length];
                 for (int i = 0; i < this.stocksArr.Length; i++)
                 {
-                    this.stocksNameArr[i] = this.stocksArr[i].Split(new char[]
-                    {
-                        ','
-                    })[0];
-                    this.stocksIDArr[i] = this.stocksArr[i].Split(new char[]
-                    {
-                        ','
-                    })[1];
+                    this.stocksNameArr[i] = this.stocksArr[i].Split(',')[0];
+                    this.stocksIDArr[i] = this.stocksArr[i].Split(',')[1];
                     autoCompleteStringCollection.Add(this.stocksNameArr[i]);
                 }
                 this.buysellStock.AutoCompleteMode = AutoCompleteMode.Suggest;

@@ -1392,9 +1392,7 @@ namespace VelriNia
             try
             {
                 MaofOptTreeView.BeginUpdate();
-                String[] maofOptions = new String[0];
-                Easychart.Finance.DataClient.TalNiriDataClient talCl = new Easychart.Finance.DataClient.TalNiriDataClient();
-                maofOptions = talCl.getMaofOptionListFromFile();
+                String[] maofOptions = new Easychart.Finance.DataClient.TalNiriDataClient().getMaofOptionListFromFile();
                 for (int i = 0; i < maofOptions.Length; i++)
                 {
                     try

@@ -153,8 +153,7 @@ namespace VelriNia
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            DelegateLoadStockData bw = new DelegateLoadStockData(addStockToTik);
-            bw.BeginInvoke(null, null);
+            new DelegateLoadStockData(addStockToTik).BeginInvoke(null, null);
            
         }
         private void createNewTik(object obj)
@@ -239,8 +238,7 @@ namespace VelriNia
                     MessageBox.Show(this, "אין תיקים למחוק");
                     return ;
                 }
-                DialogResult dr = MessageBox.Show(this,"האם אתה בטוח כי הינך רוצה למחוק תיק זה ? ", "אשר את מחיקת התיק", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (dr == DialogResult.Yes)
+                if (MessageBox.Show(this,"האם אתה בטוח כי הינך רוצה למחוק תיק זה ? ", "אשר את מחיקת התיק", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     TikimBox1.Items.RemoveAt(sIndex);
                     if (TikimBox1.Items.Count == 0)
@@ -547,8 +545,7 @@ namespace VelriNia
             try
             {
                 AddStockWin addStockForm = new AddStockWin(code, symbol, lastPrice);
-                DialogResult res = addStockForm.ShowDialog(this);
-                if (res == DialogResult.OK)
+                if (addStockForm.ShowDialog(this) == DialogResult.OK)
                 {
                     String[] vals = new String[10];
                     vals[0] = addStockForm.symbol;
@@ -585,8 +582,7 @@ namespace VelriNia
             try
             {
                 EditStockWin editStockWin = new EditStockWin(symbol,dateOfPurchase,numOfUnits,sumMoney, purchasePrice);
-                DialogResult res = editStockWin.ShowDialog(this);
-                if (res == DialogResult.OK)
+                if (editStockWin.ShowDialog(this) == DialogResult.OK)
                 {
                     this.dataGridView2.Rows[rowIndex].Cells[2].Value = editStockWin.buyPriceBox.Text;
                     this.dataGridView2.Rows[rowIndex].Cells[3].Value = editStockWin.buyPriceQuantBox.Text;
@@ -637,7 +633,7 @@ namespace VelriNia
             vals[7] = "0";
             vals[8] = "0";
             vals[9] = stockCode;
-            dataSet1.Tables["Main"].Rows.Add((object[])vals);
+            dataSet1.Tables["Main"].Rows.Add(vals);
             calcTik();
         }
 
@@ -878,12 +874,10 @@ namespace VelriNia
                 }
                 for (int i = 0; i < stockCode.Length; i++)
                 {
-                    String[] stcode = new String[1];
-                    stcode[0] = stockCode[i];
                     String res1 = "";
                     if (stockCode[i].Contains("YHO"))
                     {
-                        String resStr = new YahooDataClient().getStockData(stcode[0].Substring(3));
+                        String resStr = new YahooDataClient().getStockData(stockCode[i].Substring(3));
                         res = new String[1];
                         res[0] = resStr.Split('|')[0];
                         res1 = resStr.Split('|')[1];
@@ -891,7 +885,7 @@ namespace VelriNia
                     }
                     else
                     {
-                        res = new TalNiriDataClient().getStockData(stcode, "1", online);
+                        res = new TalNiriDataClient().getStockData(new String[] { stockCode[i] }, "1", online);
                         res1 = res[0].Split(',')[3];
                         stockArrCode[i] = res[0].Split(',')[1];
                     }
@@ -936,22 +930,15 @@ namespace VelriNia
         {
             try
             {
-                String res = "";
                 if (!stockCode.Equals("999"))
                 {
                     if (stockCode.Contains("YHO"))
                     {
-                        String[] stcode = new String[1];
-                        stcode[0] = stockCode;
-                        res = new YahooDataClient().getStockData(stockCode.Substring(3));
-                        return res;
+                        return new YahooDataClient().getStockData(stockCode.Substring(3));
                     }
                     else
                     {
-                        String[] stcode = new String[1];
-                        stcode[0] = stockCode;
-                        res = new TalNiriDataClient().getStockData(stcode, "1", online)[0];
-                        return res;
+                        return new TalNiriDataClient().getStockData(new String[] { stockCode }, "1", online)[0];
                     }
                 }
                 else
@@ -1110,8 +1097,7 @@ namespace VelriNia
                 {
                     for (int i = 0; i < len; i++)
                     {
-                        System.Data.DataRow thisRow = dataSet1.Tables["Main"].Rows[i];
-                        object[] rowVal = thisRow.ItemArray;
+                        object[] rowVal = dataSet1.Tables["Main"].Rows[i].ItemArray;
                         String[] fields = new String[rowVal.Length];
                         for (int j = 0; j < rowVal.Length; j++)
                         {
@@ -1389,8 +1375,7 @@ namespace VelriNia
                 String allTikimRows = File.ReadAllLines(allTikPath, System.Text.Encoding.GetEncoding("windows-1255"))[0];
                 allTikimRows = parseTikim(allTikimRows);
                 String allTikName1 = allTikimRows.Split(';')[TikimBox1.SelectedIndex];
-                allTikimRows = allTikName1.Split('|')[0];
-                return allTikimRows;
+                return allTikName1.Split('|')[0];
             }
             catch (Exception ex)
             {
@@ -1411,8 +1396,7 @@ namespace VelriNia
                 String allTikimRows = File.ReadAllLines(allTikPath, System.Text.Encoding.GetEncoding("windows-1255"))[0];
                 allTikimRows = parseTikim(allTikimRows);
                 String allTikName1 = allTikimRows.Split(';')[TikimBox1.SelectedIndex];
-                allTikimRows = allTikName1.Split('|')[1];
-                return allTikimRows;
+                return allTikName1.Split('|')[1];
             }
             catch (Exception ex)
             {
@@ -1459,8 +1443,7 @@ namespace VelriNia
         {
 
 
-            DelegateLoadChartData bw = new DelegateLoadChartData(loadTik);            
-            this.BeginInvoke(bw, tikName);
+            this.BeginInvoke(new DelegateLoadChartData(loadTik), tikName);
         }
 
         private void TikimBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -1516,8 +1499,7 @@ namespace VelriNia
         }
         public void refresh()
         {
-            DelegateLoadChartData bw = new DelegateLoadChartData(loadTik);
-            this.BeginInvoke(bw, "");
+            this.BeginInvoke(new DelegateLoadChartData(loadTik), "");
         }
 
         private void refreshBtn_Click_1(object sender, EventArgs e)
@@ -1598,8 +1580,7 @@ namespace VelriNia
 
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
-            DelegateLoadStockData bw = new DelegateLoadStockData(addStockToTik);
-            this.BeginInvoke(bw);
+            this.BeginInvoke(new DelegateLoadStockData(addStockToTik));
         }
 
         private void toolStripButton3_Click_1(object sender, EventArgs e)
@@ -1627,8 +1608,7 @@ namespace VelriNia
         }
         public void cellClick(object obj)
         {
-            DelegateCalcTik bw1 = new DelegateCalcTik(calcTik);
-            bw1.BeginInvoke(null, null);
+            new DelegateCalcTik(calcTik).BeginInvoke(null, null);
         }
         private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -1688,8 +1668,7 @@ namespace VelriNia
                 saveFileDlg.Filter = "*.csv" + "|" + "*.csv";
 
                 saveFileDlg.FileName = getTikDisplayName();
-                DialogResult res = saveFileDlg.ShowDialog(this);
-                if (res != DialogResult.OK)
+                if (saveFileDlg.ShowDialog(this) != DialogResult.OK)
                     return;
                 
                 System.IO.File.WriteAllText(saveFileDlg.FileName, sb.ToString(), System.Text.Encoding.GetEncoding("windows-1255"));

@@ -48,9 +48,7 @@ namespace VelriNia
         {
             try
             {
-                TalNiriDataClient d = new TalNiriDataClient();
-                String[] s = d.getStockData(paperID, type,"0");
-                return s;
+                return new TalNiriDataClient().getStockData(paperID, type,"0");
             }
             catch (Exception e)
             {
@@ -70,8 +68,7 @@ namespace VelriNia
             {
                 papersID[i] = papersID[i].Split(split)[0];
             }
-            String[] res = getPapersData(papersID, type);
-            return res;
+            return getPapersData(papersID, type);
         }
 
         private void colorByPrct(int index)
@@ -108,9 +105,7 @@ namespace VelriNia
 
         public void getPapersByID(String codeID)
         {
-            
-            DelegateOpenChartById runMyMethod = new DelegateOpenChartById(getPapersByIDDelegate);
-            this.BeginInvoke(runMyMethod, codeID);
+            this.BeginInvoke(new DelegateOpenChartById(getPapersByIDDelegate), codeID);
         }
 
         public void getPapersByIDDelegate(String codeID)
@@ -118,9 +113,7 @@ namespace VelriNia
             try
             {
                 int numOfpapers = 0;
-                String[] paperID = {codeID};
-                TalNiriDataClient d = new TalNiriDataClient();
-                String[] res = d.getStockData(paperID, "1", "0");
+                String[] res = new TalNiriDataClient().getStockData(new String[] { codeID }, "1", "0");
                 numOfpapers = res.Length;
 
                 dataSet1.Tables["Main"].Clear();
@@ -151,12 +144,11 @@ namespace VelriNia
                 String[] res = getAllPapersIDByGroup(hercev, type);
                 numOfpapers = res.Length;
                 dataSet1.Tables["Main"].Clear();
-                char c = ',';
                 for (int i = 0; i < numOfpapers; i++)
                 {
                     dataSet1.Tables["Main"].Rows.Add();
                     dataSet1.Tables["Main"].Rows[i].BeginEdit();
-                    dataSet1.Tables["Main"].Rows[i].ItemArray = res[i].Split(c);
+                    dataSet1.Tables["Main"].Rows[i].ItemArray = res[i].Split(',');
                     dataSet1.Tables["Main"].Rows[i].EndEdit();
                 }
                 numOfpapers = dataGridView1.RowCount;
@@ -191,8 +183,7 @@ namespace VelriNia
             }
             this.hercev = hercev;
             this.type = type;
-            DelegateOpenChart runMyMethod = new DelegateOpenChart(getAllPapersByGroupDelegate);
-            this.BeginInvoke(runMyMethod, hercev, type);
+            this.BeginInvoke(new DelegateOpenChart(getAllPapersByGroupDelegate), hercev, type);
         }
 
         private void reloadTable()
@@ -246,20 +237,10 @@ namespace VelriNia
 
         private void dataGridView1_MouseUp_1(object sender, MouseEventArgs e)
         {
-            int index = dataGridView1.CurrentRow.Index;
         }
 
         private void dataGridView1_MouseClick_1(object sender, MouseEventArgs e)
         {
-            try
-            {
-                int index = dataGridView1.CurrentRow.Index;
-
-            }
-            catch (Exception x)
-            {
-
-            }
         }
 
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -272,7 +253,6 @@ namespace VelriNia
             try
             {
                 form.openbuySellBook();
-                int index = dataGridView1.CurrentRow.Index;
             }
             catch (Exception ex)
             {

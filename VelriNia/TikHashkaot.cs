@@ -108,8 +108,7 @@ namespace VelriNia
                 {
                     TikimBox1.SelectedIndex = 0;
                 }
-                DelegateLoadChartData load = new DelegateLoadChartData(loadTik);
-                this.BeginInvoke(load, getTikName());
+                this.BeginInvoke(new DelegateLoadChartData(loadTik), getTikName());
                 flagNew = true;
 
 
@@ -221,7 +220,6 @@ namespace VelriNia
                 flagNew = true;
                 try
                 {
-                    int stocksNum = (int)dataSet1.Tables["Main"].Rows.Count;
                     dataSet1.Tables["Main"].Clear();
                     numOfPapersIntik = 0;
                 }
@@ -378,8 +376,7 @@ namespace VelriNia
         }
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
-            DelegateLoadStockData add = new DelegateLoadStockData(addStockToTik);
-            this.BeginInvoke(add);
+            this.BeginInvoke(new DelegateLoadStockData(addStockToTik));
         }
         public void Loadcontrol()
         {
@@ -538,8 +535,7 @@ namespace VelriNia
         {
             try
             {
-                int length = 0;
-                length = numOfPapersIntik;
+                int length = numOfPapersIntik;
                 decimal profit = 0;
                 decimal buyTotal = 0;
                 decimal currTotal = 0;
@@ -671,11 +667,10 @@ namespace VelriNia
                 {
                     for (int i = 0; i < stockCode.Length; i++)
                     {
-                        string[] tempArry = { stockCode[i] };
                         string change = "";
                         if (stockCode[i].Contains("YHO"))
                         {
-                            string result = new YahooDataClient().getStockData(tempArry[0].Substring(3));
+                            string result = new YahooDataClient().getStockData(stockCode[i].Substring(3));
                             detailsOfEachStock = new string[] { result.Split(new char[] { '|' })[0] };
                             change = result.Split(new char[] { '|' })[1];
                             stockSymbols[i] = detailsOfEachStock[0];
@@ -684,7 +679,7 @@ namespace VelriNia
                         else
                         {
 
-                            detailsOfEachStock = new TalNiriDataClient().getStockData(tempArry, "1",online);
+                            detailsOfEachStock = new TalNiriDataClient().getStockData(new string[] { stockCode[i] }, "1",online);
                             change = detailsOfEachStock[0].Split(new char[] { ',' })[3];
                             stockSymbols[i] = detailsOfEachStock[0].Split(new char[] { ',' })[1];
                         }
@@ -733,22 +728,16 @@ namespace VelriNia
         {
             try
             {
-                string detailsOfEachStock = "";
                 if (!stockCode.Equals("999"))
                 {
 
-                    string[] stocks;
                     if (stockCode.Contains("YHO"))
                     {
-                        stocks = new string[] { stockCode };
-                        detailsOfEachStock = new YahooDataClient().getStockData(stockCode.Substring(3));
-                        return detailsOfEachStock;
+                        return new YahooDataClient().getStockData(stockCode.Substring(3));
                     }
                     else
                     {
-                        string[] tempArry = { stockCode };
-                        detailsOfEachStock = new TalNiriDataClient().getStockData(tempArry, "1",online)[0];
-                        return detailsOfEachStock;
+                        return new TalNiriDataClient().getStockData(new string[] { stockCode }, "1",online)[0];
                     }
 
 
@@ -1005,8 +994,7 @@ namespace VelriNia
             {
                 if (flagNew)
                 {
-                    DelegateLoadChartData load = new DelegateLoadChartData(loadTik);
-                    this.BeginInvoke(load, getTikName());
+                    this.BeginInvoke(new DelegateLoadChartData(loadTik), getTikName());
                 }
             }
             catch (Exception) { }

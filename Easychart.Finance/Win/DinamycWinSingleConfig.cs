@@ -41,8 +41,8 @@ namespace Easychart.Finance.Win
                 if (xn.ChildNodes[i] is XmlElement)
                 {
                     XmlElement xEl = xn.ChildNodes[i] as XmlElement;
-                    string key = xEl.GetAttribute("key").ToString();
-                    string value = xEl.GetAttribute("value").ToString();
+                    string key = xEl.GetAttribute("key");
+                    string value = xEl.GetAttribute("value");
                     h.Add(key, value);
                 }
             }
@@ -98,7 +98,7 @@ namespace Easychart.Finance.Win
                 if (xn.ChildNodes[i] is XmlElement)
                 {
                     XmlElement xEl = xn.ChildNodes[i] as XmlElement;
-                    string key = xEl.GetAttribute("key").ToString();
+                    string key = xEl.GetAttribute("key");
                     int splitAt = key.IndexOf('.');
                     if (splitAt > 0)
                     {
@@ -141,7 +141,7 @@ namespace Easychart.Finance.Win
                 if (xn.ChildNodes[i] is XmlElement)
                 {
                     XmlElement xEl = xn.ChildNodes[i] as XmlElement;
-                    string key = xEl.GetAttribute("key").ToString();
+                    string key = xEl.GetAttribute("key");
                     if (key == Key)
                     {
                         xEl.SetAttribute("value", Value);

@@ -829,10 +829,10 @@ namespace DockSample
 
 		private void treeView8_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			selectedInd = e.Node.Text.ToString();
-			selectedNodeInd = e.Node.Name.ToString();
+			selectedInd = e.Node.Text;
+			selectedNodeInd = e.Node.Name;
 			string x;
-			ParamToTextBox(e.Node.Text.ToString().Split(' ')[0], out x, gbParam1);
+			ParamToTextBox(e.Node.Text.Split(' ')[0], out x, gbParam1);
 		}
 
 		private void tbP4_Leave(object sender, EventArgs e)
@@ -910,8 +910,7 @@ namespace DockSample
 
 					if (selectedNodeInd.StartsWith("Main"))
 					{
-						string il = TextBoxToParam(selectedInd.Split(' ')[0], gbParam1) ;
-						chartWinControl.Chart.MainArea.AddFormula(il);
+						chartWinControl.Chart.MainArea.AddFormula(TextBoxToParam(selectedInd.Split(' ')[0], gbParam1));
 						chartWinControl.NeedRefresh();
 					}
 					else
@@ -921,8 +920,7 @@ namespace DockSample
 							if (indRadioButton1.Checked == true)
 							{
 
-								string il = TextBoxToParam(selectedInd.Split(' ')[0], gbParam1);
-								chartWinControl.DefaultFormulas += ";" + il;
+								chartWinControl.DefaultFormulas += ";" + TextBoxToParam(selectedInd.Split(' ')[0], gbParam1);
 							}
 							else
 							{
@@ -1001,13 +999,12 @@ namespace DockSample
 					{
 						if (oneLevel == true)
 						{
-							int o = (int)listBox1.SelectedIndex;
-							if (o == 0)
+							if (mainLbCurrentIndex == 0)
 							{
 								MessageBox.Show(this, "לא ניתן למחוק את הגרף הראשי");
 								return;
 							}
-							chart.CloseArea(chart.chart.Areas[o]);
+							chart.CloseArea(chart.chart.Areas[mainLbCurrentIndex]);
 							listBox1.Items.RemoveAt(mainLbCurrentIndex);
 			
 						}
@@ -1271,9 +1268,8 @@ namespace DockSample
             {
                 if (c is TextBox)
                 {
-                    string k = ((TextBox)c).Text;
                     int newVal;
-                    if (int.TryParse(k, out newVal))
+                    if (int.TryParse(((TextBox)c).Text, out newVal))
                         ((TextBox)c).Text = Convert.ToString(newVal + 1);
                 }
 
@@ -1285,9 +1281,8 @@ namespace DockSample
             {
                 if (c is TextBox)
                 {
-                    string k = ((TextBox)c).Text;
                     int newVal;
-                    if (int.TryParse(k, out newVal))
+                    if (int.TryParse(((TextBox)c).Text, out newVal))
                         ((TextBox)c).Text = Convert.ToString(newVal - 1);
                 }
 
