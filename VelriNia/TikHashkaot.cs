@@ -75,7 +75,7 @@ namespace VelriNia
                     fields = lines;
                     if (lines.Length > 0)
                     {
-                        fields = lines[0].Split(new char[] { ';' });
+                        fields = lines[0].Split(';');
                     }
                 }
 
@@ -100,7 +100,7 @@ namespace VelriNia
                     {
                         if (fields[i].Trim() != "")
                         {
-                            TikimBox1.Items.Add(fields[i].Split(new char[] { '|' })[0]);
+                            TikimBox1.Items.Add(fields[i].Split('|')[0]);
                         }
                     }
                 }
@@ -131,11 +131,11 @@ namespace VelriNia
 
                 string s = lines[0];
 
-                string[] fields = s.Split(new char[] { ';' });
+                string[] fields = s.Split(';');
 
                 s = fields[TikimBox1.SelectedIndex];
 
-                string[] fields1 = s.Split(new char[] { '|' });
+                string[] fields1 = s.Split('|');
 
                 s = fields1[1];
                 return s;
@@ -178,10 +178,10 @@ namespace VelriNia
 
                     
                 }
-                lines = s.Split(new char[] { ';' });
+                lines = s.Split(';');
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    addStockToTik(lines[i].Split(new char[] { ',' }), i);
+                    addStockToTik(lines[i].Split(','), i);
                 }
 
 
@@ -303,19 +303,19 @@ namespace VelriNia
                   
                     string s = lines[0];
                     string s1 = "";
-                    string[] fields = s.Split(new char[] { ';' });
-                    s1 = s.Split(new char[] { ';' })[index];
+                    string[] fields = s.Split(';');
+                    s1 = s.Split(';')[index];
                     string nextTik = "";
                     if (s1 == "")
                     {
-                        for (int i = index; i < s.Split(new char[] { ';' }).Length; i++)
+                        for (int i = index; i < s.Split(';').Length; i++)
                         {
-                            s1 = s.Split(new char[] { ';' })[i];
+                            s1 = s.Split(';')[i];
                             if (s1 != "")
                             {
-                                nextTik += s.Split(new char[] { ';' })[i];
+                                nextTik += s.Split(';')[i];
                                 index = i;
-                                i = s.Split(new char[] { ';' }).Length;
+                                i = s.Split(';').Length;
                             }
                             else
                             {
@@ -323,7 +323,7 @@ namespace VelriNia
                             }
                         }
                     }
-                    s1 = s1.Split(new char[] { '|' })[1];
+                    s1 = s1.Split('|')[1];
                     try
                     {
                         System.IO.File.Delete(TikimPath+"\\"+ s1 + ".txt");
@@ -426,13 +426,13 @@ namespace VelriNia
                 string price;
                 if (stockCode.StartsWith("YHO"))
                 {
-                    s1[1] = stockData.Split(new char[] { '|' })[1];
-                    price = stockData.Split(new char[] { '|' })[0];
+                    s1[1] = stockData.Split('|')[1];
+                    price = stockData.Split('|')[0];
                 }
                 else
                 {
-                    s1[1] = stockData.Split(new char[] { ',' })[3];
-                    price = stockData.Split(new char[] { ',' })[1];
+                    s1[1] = stockData.Split(',')[3];
+                    price = stockData.Split(',')[1];
                 }
 
                 double p = Convert.ToDouble(price);
@@ -498,7 +498,7 @@ namespace VelriNia
                     string profitText = profit.ToString();
                     if (profitText.IndexOf('-') > -1)
                     {
-                        profitText = profitText.Split(new char[] { '-' })[1];
+                        profitText = profitText.Split('-')[1];
                         profitText += "-";
 
                     }
@@ -509,7 +509,7 @@ namespace VelriNia
                     string s = p.ToString();
                     if (s.IndexOf('-') > -1)
                     {
-                        s = s.Split(new char[] { '-' })[1];
+                        s = s.Split('-')[1];
                         s += "-";
                         dataGridView2.Rows[j].Cells[8].Style.BackColor = Color.Red;
 
@@ -600,11 +600,11 @@ namespace VelriNia
                 dataGridView2.Rows[0].Cells[1].ReadOnly = false;
                 string s =  File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + "\\Data\\Tikim\\Tikim.txt", System.Text.Encoding.GetEncoding("windows-1255"))[0];
 
-                string[] fields = s.Split(new char[] { ';' });
+                string[] fields = s.Split(';');
 
                 string s1 = fields[TikimBox1.SelectedIndex];
 
-                string[] fields1 = s1.Split(new char[] { '|' });
+                string[] fields1 = s1.Split('|');
 
                 s1 = fields1[1];
 
@@ -671,8 +671,8 @@ namespace VelriNia
                         if (stockCode[i].Contains("YHO"))
                         {
                             string result = new YahooDataClient().getStockData(stockCode[i].Substring(3));
-                            detailsOfEachStock = new string[] { result.Split(new char[] { '|' })[0] };
-                            change = result.Split(new char[] { '|' })[1];
+                            detailsOfEachStock = new string[] { result.Split('|')[0] };
+                            change = result.Split('|')[1];
                             stockSymbols[i] = detailsOfEachStock[0];
 
                         }
@@ -680,12 +680,12 @@ namespace VelriNia
                         {
 
                             detailsOfEachStock = new TalNiriDataClient().getStockData(new string[] { stockCode[i] }, "1",online);
-                            change = detailsOfEachStock[0].Split(new char[] { ',' })[3];
-                            stockSymbols[i] = detailsOfEachStock[0].Split(new char[] { ',' })[1];
+                            change = detailsOfEachStock[0].Split(',')[3];
+                            stockSymbols[i] = detailsOfEachStock[0].Split(',')[1];
                         }
                         if (change.IndexOf('-') > -1)
                         {
-                            change = change.Split(new char[] { '-' })[1];
+                            change = change.Split('-')[1];
                             change += "-";
                             dataGridView2.Rows[i].Cells[1].Style.BackColor = Color.Red;
                         }
@@ -698,11 +698,11 @@ namespace VelriNia
                         dataGridView2.Rows[i].Cells[1].Value = change;
                         if (stockCode[i].Contains("YHO"))
                         {
-                            dataGridView2.Rows[i].Cells[5].Value = detailsOfEachStock[0].Split(new char[] { '|' })[0];
+                            dataGridView2.Rows[i].Cells[5].Value = detailsOfEachStock[0].Split('|')[0];
                         }
                         else
                         {
-                            dataGridView2.Rows[i].Cells[5].Value = detailsOfEachStock[0].Split(new char[] { ',' })[1];
+                            dataGridView2.Rows[i].Cells[5].Value = detailsOfEachStock[0].Split(',')[1];
                         }
 
                         calcTik();
@@ -859,13 +859,13 @@ namespace VelriNia
                 string price;
                 if (stockCode.StartsWith("YHO"))
                 {
-                    s1[1] = stockData.Split(new char[] { '|' })[1];
-                    price = stockData.Split(new char[] { '|' })[0];
+                    s1[1] = stockData.Split('|')[1];
+                    price = stockData.Split('|')[0];
                 }
                 else
                 {
-                    s1[1] = stockData.Split(new char[] { ',' })[3];
-                    price = stockData.Split(new char[] { ',' })[1];
+                    s1[1] = stockData.Split(',')[3];
+                    price = stockData.Split(',')[1];
                 }
 
                 double p = Convert.ToDouble(price);
@@ -916,13 +916,13 @@ namespace VelriNia
             string price;
             if (stockCode.StartsWith("YHO"))
             {
-                s1[1] = stockData.Split(new char[] { '|' })[1];
-                price = stockData.Split(new char[] { '|' })[0];
+                s1[1] = stockData.Split('|')[1];
+                price = stockData.Split('|')[0];
             }
             else
             {
-                s1[1] = stockData.Split(new char[] { ',' })[3];
-                price = stockData.Split(new char[] { ',' })[1];
+                s1[1] = stockData.Split(',')[3];
+                price = stockData.Split(',')[1];
             }
 
             double p = Convert.ToDouble(price);

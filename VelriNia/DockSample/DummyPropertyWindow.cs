@@ -821,7 +821,7 @@ namespace DockSample
 
 		public void ParamToTextBox(string NameAndParam, out string FormulaName, System.Windows.Forms.GroupBox gbParam)
 		{
-			FormulaBase b = FormulaBase.GetFormulaByName(NameAndParam.TrimEnd(new char[] {'!'}));
+			FormulaBase b = FormulaBase.GetFormulaByName(NameAndParam.TrimEnd('!'));
 			if (b == null) { FormulaName = ""; return; }
 			FormulaName = b.FormulaName;
 			Easychart.Finance.Win.SelectFormula.AddParamToGroupBox(gbParam, ilFormula, b, new EventHandler(tbP4_Leave));
