@@ -85,25 +85,9 @@ namespace ScorpObjLib
 		
 		private void Init() {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-			System.Guid tmp = new System.Guid(new byte[] {
-		184,
-		234,
-		56,
-		140,
-		61,
-		147,
-		203,
-		69,
-		166,
-		245,
-		210,
-		245,
-		237,
-		26,
-		30,
-		213});
+			System.Guid tmp = typeof(ScorpObjLib.IScorpConnEvents).GUID;
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-			this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			this.m_ConnectionPoint = pCP;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		
