@@ -11,8 +11,9 @@ using Xunit;
 
 namespace Tests
 {
-    // J6 (StockPortfolioNew) and J7 (TikHaskaotWin with TikHashkaot), opened from Form11's menu and
-    // driven through their own buttons; both keep their files under Data\Tikim beside the "exe".
+    // The portfolio (StockPortfolioNew) and the classic portfolio (TikHaskaotWin with TikHashkaot),
+    // opened from Form11's menu and driven through their own buttons; both keep their files under
+    // Data\Tikim beside the "exe".
     public class PortfolioTests : IDisposable
     {
         static readonly string Dir = Path.Combine(TestEnv.AppDir, "Data", "Tikim");
